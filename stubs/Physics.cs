@@ -95,6 +95,7 @@ namespace UnityEngine
 			var ha = Half;
 			var hb = other.Half;
 			var d = other.WorldCenter - WorldCenter;
+			if (d.magnitude > ha.magnitude + hb.magnitude) return false;
 			var tests = new List<Vector3>(a.Concat(b));
 			foreach (var x in a)
 				foreach (var y in b)
