@@ -147,7 +147,8 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value)
 		{
-			Ints[key] = value;
+			if (Ints.TryGetValue(key, out var old) && old == value) return;
+			ints[key] = value;
 			File.WriteAllLines(loadedFrom, ints.Select(p => p.Key + "=" + p.Value));
 		}
 	}
