@@ -55,12 +55,15 @@ static class Program
 		Show();
 		Host.Click("play");
 		Host.Frame();
-		Console.WriteLine("Scenes loaded: " + string.Join(", ", Host.LoadedLevels));
+		Show();
 	}
+
+	static int shown;
 
 	static void Show()
 	{
-		Console.WriteLine("[" + Application.loadedLevelName + "]");
+		foreach (var level in Host.LoadedLevels.Skip(shown)) Console.WriteLine("Scene loaded: " + level);
+		shown = Host.LoadedLevels.Count;
 		foreach (var c in Host.Drawn.Where(c => c.Kind == "Label" || c.Kind == "Button"))
 			Console.WriteLine("  " + c.Kind + ": " + c.Text);
 	}
