@@ -154,9 +154,9 @@ namespace UnityEngine
 			float delta = dt * Time.timeScale;
 			now += delta;
 			Starts();
-			while (fixedTime + 0.02 <= now + 1e-9)
+			while (fixedTime + 0.02f <= now + 1e-9)
 			{
-				fixedTime += 0.02;
+				fixedTime += 0.02f;
 				Time.deltaTime = 0.02f;
 				Call("FixedUpdate");
 				Physics.Step(0.02f);
