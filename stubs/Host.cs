@@ -103,11 +103,11 @@ namespace UnityEngine
 
 		public static void Scene(string name, Action build) { builders[name] = build; }
 
-		/// <summary>Loads a scene now, as at the end of a frame: the old scene goes, but what was
-		/// kept with DontDestroyOnLoad.</summary>
+		/// <summary>Loads a scene now, as at the end of a frame: the old scene goes, but the prefabs
+		/// and what was kept with DontDestroyOnLoad.</summary>
 		public static void Load(string name)
 		{
-			foreach (var go in all.Where(g => g.transform.parent == null && !g.kept).ToList()) Kill(go);
+			foreach (var go in all.Where(g => g.transform.parent == null && !g.kept && !g.asset).ToList()) Kill(go);
 			Application.loadedLevelName = name;
 			LoadedLevels.Add(name);
 			Build(name);
