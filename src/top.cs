@@ -49,6 +49,9 @@ public class top : MonoBehaviour {
 		vreb=Time.time;
 		
 		}
+	public virtual void Update () {
+		if (gm==1&&a==0) {a=1;b=1;Instantiate(metak,puska.position,puska.rotation);StartCoroutine(fr());}
+		}
 	/// <summary>
 	/// Restarts both heat timers and clears a, so the next heat update measures time from now.
 	/// </summary>

@@ -46,6 +46,9 @@ public class top1 : MonoBehaviour {
 		vreb=Time.time;
 		
 		}
+	public virtual void Update () {
+		if (gm==1&&a==0) {a=1;b=1;Instantiate(metak,puska.position,puska.rotation);StartCoroutine(fr());}
+		}
 	public virtual IEnumerator udar(){
 		// Each hit costs 10 and spawns an effect at ek, ek1 and ek2, 0.2 s and then 0.4 s apart.
 		zivot-=10;

@@ -48,6 +48,9 @@ public class toptenk : MonoBehaviour {
 		vreb=Time.time;
 		
 		}
+	public virtual void Update () {
+		if (gm==1&&a==0) {a=1;b=1;Instantiate(metak,puska.position,puska.rotation);StartCoroutine(fr());}
+		}
 	/// <summary>
 	/// Resets both heat timestamps and a, so elapsed time counts from this call.
 	/// </summary>
