@@ -58,9 +58,11 @@ namespace UnityEngine
 
 		public static bool Button(Rect position, string text) { return Button(position, text, skin.button); }
 		public static bool Button(Rect position, string text, string style) { return Button(position, text, skin.GetStyle(style)); }
+		/// <summary>True on the click inside it, unless a button drawn before it this frame took that click.</summary>
 		static bool Button(Rect position, string text, GUIStyle style)
 		{
-			return Record("Button", position, text, null, style).Contains(Mouse) && Input.GetMouseButtonDown(0);
+			return Record("Button", position, text, null, style).Contains(Mouse) && Input.GetMouseButtonDown(0)
+				&& !Host.Drawn.Take(Host.Drawn.Count - 1).Any(c => c.Kind.EndsWith("Button") && c.Rect.Contains(Mouse));
 		}
 
 		/// <summary>True on every frame the button is held down inside it.</summary>
