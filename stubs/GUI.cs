@@ -30,7 +30,7 @@ namespace UnityEngine
 	public static class GUI
 	{
 		static GUISkin current;
-		static readonly GUISkin builtIn = new GUISkin { name = "default" };
+		internal static GUISkin builtIn = new GUISkin { name = "default" };
 		static Vector2 offset;
 
 		public delegate void WindowFunction(int id);

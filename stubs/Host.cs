@@ -70,6 +70,7 @@ namespace UnityEngine
 			Application.pending = null;
 			RenderSettings.skybox = null;
 			GUI.skin = null;
+			GUI.builtIn = new GUISkin { name = "default" };
 			Drawn.Clear();
 			LoadedLevels.Clear();
 			OpenedUrls.Clear();

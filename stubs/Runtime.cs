@@ -100,7 +100,7 @@ namespace UnityEngine
 
 		internal static void EndFrame()
 		{
-			for (int b = 0; b < 3; b++) before[b] = GetMouseButton(b);
+			for (int b = 0; b < 3; b++) before[b] = held[b];
 			click = false;
 			keysBefore.Clear();
 			keysBefore.UnionWith(keys);

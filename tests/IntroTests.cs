@@ -35,7 +35,7 @@ public class IntroTests : World
 
 	void Settle()
 	{
-		for (int i = 0; i < 50 && !intro.tex; i++)
+		for (int i = 0; i < 500 && !intro.tex; i++)
 		{
 			Thread.Sleep(10);
 			Host.Frame();

@@ -13,11 +13,9 @@ public class MenuTests : World
 		Assert.True(Host.Click("opet"));
 		Assert.Equal(0, Get("slovo"));
 		Assert.False(Host.Quit);
-		Host.Frame();
 		Assert.True(Host.Click("quit"));
 		Assert.True(Host.Quit);
 		Assert.Empty(Host.LoadedLevels);
-		Host.Frame();
 		Assert.True(Host.Click("play"));
 		Assert.Equal(new[] { "arapin" }, Host.LoadedLevels);
 	}
