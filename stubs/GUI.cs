@@ -32,6 +32,7 @@ namespace UnityEngine
 		static GUISkin current;
 		static readonly GUISkin builtIn = new GUISkin { name = "default" };
 		static Vector2 offset;
+		internal static int clicked;
 
 		public delegate void WindowFunction(int id);
 
@@ -58,9 +59,12 @@ namespace UnityEngine
 
 		public static bool Button(Rect position, string text) { return Button(position, text, skin.button); }
 		public static bool Button(Rect position, string text, string style) { return Button(position, text, skin.GetStyle(style)); }
+		/// <summary>Only the first button under a click takes it, as Unity's used event does.</summary>
 		static bool Button(Rect position, string text, GUIStyle style)
 		{
-			return Record("Button", position, text, null, style).Contains(Mouse) && Input.GetMouseButtonDown(0);
+			if (!Record("Button", position, text, null, style).Contains(Mouse) || !Input.GetMouseButtonDown(0) || clicked == Host.frame) return false;
+			clicked = Host.frame;
+			return true;
 		}
 
 		/// <summary>True on every frame the button is held down inside it.</summary>

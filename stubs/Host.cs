@@ -70,6 +70,7 @@ namespace UnityEngine
 			Application.pending = null;
 			RenderSettings.skybox = null;
 			GUI.skin = null;
+			GUI.clicked = 0;
 			Drawn.Clear();
 			LoadedLevels.Clear();
 			OpenedUrls.Clear();
