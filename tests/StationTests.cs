@@ -179,17 +179,22 @@ public class StationTests : World
 		Assert.Single(Host.Errors);
 	}
 
+	static tenk Tank()
+	{
+		var tank = Add<tenk>("tank");
+		tank.rotateJoystick = Stick();
+		tank.dim = Host.Create("exhaust", typeof(ParticleEmitter)).transform;
+		tank.gusenice = Host.Create("tracks", typeof(Renderer));
+		tank.kupola = Host.Create("turret");
+		return tank;
+	}
+
 	[Fact]
 	public void TankDrivesWithTheStickSmokingAndScrollingItsTracksAndDiesOnAHit()
 	{
 		Host.Platform = RuntimePlatform.Android;
 		var spawn = Spawn();
-		var stick = Stick();
-		var tank = Add<tenk>("tank");
-		tank.rotateJoystick = stick;
-		tank.dim = Host.Create("exhaust", typeof(ParticleEmitter)).transform;
-		tank.gusenice = Host.Create("tracks", typeof(Renderer));
-		tank.kupola = Host.Create("turret");
+		var tank = Tank();
 		Press(0, 0.5f);
 		Host.Run(1);
 		Assert.Equal(60, tank.transform.position.z, 3);
@@ -214,12 +219,7 @@ public class StationTests : World
 	[Fact]
 	public void OnDesktopTheTankDrivesOnlyForwardOnTheRightButtonOrStickAndHoldsWhileAPlaneIsUp()
 	{
-		var stick = Stick();
-		var tank = Add<tenk>("tank");
-		tank.rotateJoystick = stick;
-		tank.dim = Host.Create("exhaust", typeof(ParticleEmitter)).transform;
-		tank.gusenice = Host.Create("tracks", typeof(Renderer));
-		tank.kupola = Host.Create("turret");
+		var tank = Tank();
 		Press(0, -0.5f);
 		Host.Run(0.5f);
 		Host.Hold(0, false);
