@@ -181,8 +181,9 @@ public class StationTests : World
 
 	static tenk Tank()
 	{
+		var stick = Stick();
 		var tank = Add<tenk>("tank");
-		tank.rotateJoystick = Stick();
+		tank.rotateJoystick = stick;
 		tank.dim = Host.Create("exhaust", typeof(ParticleEmitter)).transform;
 		tank.gusenice = Host.Create("tracks", typeof(Renderer));
 		tank.kupola = Host.Create("turret");
