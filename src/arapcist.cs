@@ -38,7 +38,7 @@ public class arapcist : MonoBehaviour {
 		yield return new WaitForSeconds (0.2f);
 		animation.Play("zsam");
 		audio.PlayOneShot(zsam, 1);
-		
+		zsa1=1;
 		
 	}
 	
