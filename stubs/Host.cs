@@ -303,6 +303,7 @@ namespace UnityEngine
 		/// pointed at the clone's own parts; returns the clone of what was given.</summary>
 		internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
 		{
+			if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
 			var source = original as GameObject ?? (original as Component)?.go;
 			if (source == null) return original;
 			var map = new Dictionary<Object, Object>();

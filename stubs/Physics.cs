@@ -174,12 +174,13 @@ namespace UnityEngine
 				rb.transform.position += rb.velocity * dt;
 			}
 			var boxes = Boxes().ToList();
+			var bodies = boxes.Select(c => c.attachedRigidbody).ToList();
 			var now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < boxes.Count; i++)
 				for (int j = i + 1; j < boxes.Count; j++)
 				{
 					BoxCollider a = boxes[i], b = boxes[j];
-					Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+					Rigidbody ra = bodies[i], rb = bodies[j];
 					bool trigger = a.isTrigger || b.isTrigger;
 					bool moving = trigger ? ra || rb : ra && !ra.isKinematic || rb && !rb.isKinematic;
 					if (!moving || ra == rb || ignored.Contains((a, b)) || !a.Overlaps(b)) continue;
