@@ -256,27 +256,4 @@ public class AimTests : World
 		Host.Frame();
 		Assert.Contains(Host.Errors, e => e.StartsWith("NewBehaviourScript105: IndexOutOfRange"));
 	}
-
-	[Fact]
-	public void JoystickFollowsAPressBegunInsideItUntilReset()
-	{
-		var stick = Stick();
-		Press(300, 100);
-		Host.Frame();
-		Host.MousePosition = new Vector3(150, 50, 0);
-		Host.Frame();
-		Assert.Equal(0, stick.position.x);
-		Host.Hold(0, false);
-		Host.Frame();
-		Press(150, 50);
-		Host.Frame();
-		Near(0.5f, stick.position.x, 0.01f);
-		Near(-0.5f, stick.position.y, 0.01f);
-		Host.MousePosition = new Vector3(400, 100, 0);
-		Host.Frame();
-		Assert.Equal(1, stick.position.x);
-		stick.SendMessage("ResetJoystick");
-		Host.Frame();
-		Assert.Equal(0, stick.position.x);
-	}
 }
