@@ -129,7 +129,7 @@ namespace UnityEngine
 		static readonly HashSet<(Collider, Collider)> ignored = new HashSet<(Collider, Collider)>();
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
-		static IEnumerable<BoxCollider> Boxes()
+		static List<BoxCollider> Boxes()
 		{
 			return Host.Live().SelectMany(g => g.components.OfType<BoxCollider>()).Where(c => c.enabled).ToList();
 		}
@@ -173,7 +173,7 @@ namespace UnityEngine
 				rb.force = Vector3.zero;
 				rb.transform.position += rb.velocity * dt;
 			}
-			var boxes = Boxes().ToList();
+			var boxes = Boxes();
 			var bodies = boxes.Select(c => c.attachedRigidbody).ToList();
 			var now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < boxes.Count; i++)

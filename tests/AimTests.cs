@@ -6,13 +6,6 @@ using Xunit;
 
 public class AimTests : World
 {
-	static Joystick Stick()
-	{
-		var s = Host.Create("stick", typeof(GUITexture));
-		s.GetComponent<GUITexture>().pixelInset = new Rect(0, 0, 200, 200);
-		return s.AddComponent<Joystick>();
-	}
-
 	static void Press(float x, float y)
 	{
 		Host.MousePosition = new Vector3(x, y, 0);

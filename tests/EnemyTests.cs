@@ -17,7 +17,6 @@ public class EnemyTests : World
 		player.transform.position = new Vector3(0, 0, z);
 	}
 
-	static Transform Fx(string name) { return Prefab(name).transform; }
 
 	static NewBehaviourScript18 Ship()
 	{

@@ -4,8 +4,6 @@ using Xunit;
 
 public class ProjectileTests : World
 {
-	static Transform Effect(string name) { return Prefab(name).transform; }
-
 	static GameObject Box(string tag, Vector3 at, Vector3 size)
 	{
 		var b = Host.Create(tag, typeof(BoxCollider));
@@ -68,7 +66,7 @@ public class ProjectileTests : World
 	[Fact]
 	public void TorpedoSplashesOnWaterAndExplodesOnAnythingElse()
 	{
-		Transform splash = Effect("splash"), boom = Effect("boom");
+		Transform splash = Fx("splash"), boom = Fx("boom");
 		Box("voda", new Vector3(0, -11, 0), new Vector3(100, 2, 100));
 		Box("brod", new Vector3(1000, 0, 15), new Vector3(10, 10, 2));
 		foreach (var x in new[] { 0, 1000 })
@@ -88,7 +86,7 @@ public class ProjectileTests : World
 	[Fact]
 	public void ShellPicksSplashExplosionOrExplosionAndTwentyDamageToThePlayer()
 	{
-		Transform splash = Effect("splash"), boom = Effect("boom");
+		Transform splash = Fx("splash"), boom = Fx("boom");
 		Box("voda", new Vector3(0, -50, 0), new Vector3(10, 1, 10));
 		Box("tle", new Vector3(50, 0, 0), new Vector3(10, 10, 10));
 		var player = Box("Player", new Vector3(0, 0, 50), new Vector3(10, 10, 10)).AddComponent<brod1>();
@@ -117,8 +115,8 @@ public class ProjectileTests : World
 	public void DroppedTorpedoBecomesSplashAndTorpedoBelowMinus33()
 	{
 		var d = Add<NewBehaviourScript21>("drop");
-		d.vodoskok = Effect("splash");
-		d.torp = Effect("torp");
+		d.vodoskok = Fx("splash");
+		d.torp = Fx("torp");
 		d.transform.eulerAngles = new Vector3(0, 90, 0);
 		Host.Run(0.8f);
 		Assert.Empty(Named("torp"));
@@ -135,8 +133,8 @@ public class ProjectileTests : World
 	{
 		var m = Add<Misa>("mover");
 		m.brz = 10;
-		m.exp = Effect("boom");
-		m.metak = Effect("bullet");
+		m.exp = Fx("boom");
+		m.metak = Fx("bullet");
 		foreach (var z in new[] { 30, 100 })
 		{
 			var frog = Host.Create("frog", typeof(NewBehaviourScript33));

@@ -6,15 +6,6 @@ using Xunit;
 
 public class StationTests : World
 {
-	static Transform Fx(string name) { return Prefab(name).transform; }
-
-	static Joystick Stick()
-	{
-		var stick = Add<Joystick>("stick");
-		stick.gameObject.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 200, 200);
-		return stick;
-	}
-
 	static void Press(float x, float y)
 	{
 		Host.MousePosition = new Vector3(100 + 100 * x, 100 + 100 * y, 0);

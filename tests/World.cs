@@ -36,6 +36,16 @@ public abstract class World : IDisposable
 		return go;
 	}
 
+	protected static Transform Fx(string name) { return Prefab(name).transform; }
+
+	/// <summary>An on-screen joystick over the screen's bottom-left 200x200 pixels.</summary>
+	protected static Joystick Stick()
+	{
+		var stick = Add<Joystick>("stick");
+		stick.gameObject.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 200, 200);
+		return stick;
+	}
+
 	protected static GUISkin Skin(params string[] styles)
 	{
 		return new GUISkin { customStyles = styles.Select(s => new GUIStyle { name = s }).ToArray() };
