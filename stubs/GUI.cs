@@ -32,6 +32,9 @@ namespace UnityEngine
 		static GUISkin current;
 		internal static GUISkin builtIn = new GUISkin { name = "default" };
 		static Vector2 offset;
+		static Rect? window;
+		/// <summary>The windows drawn last frame: a click inside one goes to its controls alone.</summary>
+		internal static Rect[] windows = new Rect[0];
 
 		public delegate void WindowFunction(int id);
 
@@ -42,12 +45,13 @@ namespace UnityEngine
 		{
 			current = null;
 			offset = new Vector2(0, 0);
+			window = null;
 		}
 
 		static Rect Record(string kind, Rect r, string text, Texture tex, GUIStyle style)
 		{
 			r = new Rect(r.x + offset.x, r.y + offset.y, r.width, r.height);
-			Host.Drawn.Add(new DrawnControl { Kind = kind, Rect = r, Text = text, Texture = tex, Style = style.name, FontSize = style.fontSize });
+			Host.Drawn.Add(new DrawnControl { Kind = kind, Rect = r, Text = text, Texture = tex, Style = style.name, FontSize = style.fontSize, Window = window });
 			return r;
 		}
 
@@ -61,8 +65,15 @@ namespace UnityEngine
 		/// <summary>True on the click inside it, unless a button drawn before it this frame took that click.</summary>
 		static bool Button(Rect position, string text, GUIStyle style)
 		{
-			return Record("Button", position, text, null, style).Contains(Mouse) && Input.GetMouseButtonDown(0)
-				&& !Host.Drawn.Take(Host.Drawn.Count - 1).Any(c => c.Kind.EndsWith("Button") && c.Rect.Contains(Mouse));
+			Record("Button", position, text, null, style);
+			return Input.GetMouseButtonDown(0) && Takes(Host.Drawn[^1])
+				&& !Host.Drawn.Take(Host.Drawn.Count - 1).Any(c => c.Kind.EndsWith("Button") && Takes(c));
+		}
+
+		/// <summary>Under the click, and inside a window exactly when the click falls in one.</summary>
+		static bool Takes(DrawnControl c)
+		{
+			return c.Rect.Contains(Mouse) && (c.Window?.Contains(Mouse) ?? false) == windows.Any(w => w.Contains(Mouse));
 		}
 
 		/// <summary>True on every frame the button is held down inside it.</summary>
@@ -74,11 +85,13 @@ namespace UnityEngine
 		/// <summary>Draws the window and calls func with rects inside it; returns the rect unmoved.</summary>
 		public static Rect Window(int id, Rect clientRect, WindowFunction func, string text)
 		{
-			Record("Window", clientRect, text, null, skin.window);
+			var outerWindow = window;
+			window = Record("Window", clientRect, text, null, skin.window);
 			var outer = offset;
 			offset = new Vector2(outer.x + clientRect.x, outer.y + clientRect.y);
 			func(id);
 			offset = outer;
+			window = outerWindow;
 			return clientRect;
 		}
 	}

@@ -18,6 +18,7 @@ namespace UnityEngine
 		public int FontSize;
 		public Rect Rect;
 		public Texture Texture;
+		internal Rect? Window;
 		public override string ToString() { return Kind + " " + Rect + " " + (Text ?? Texture?.name); }
 	}
 
@@ -71,6 +72,7 @@ namespace UnityEngine
 			RenderSettings.skybox = null;
 			GUI.skin = null;
 			GUI.builtIn = new GUISkin { name = "default" };
+			GUI.windows = new Rect[0];
 			Drawn.Clear();
 			LoadedLevels.Clear();
 			OpenedUrls.Clear();
@@ -170,6 +172,7 @@ namespace UnityEngine
 					if (co.Ready && mb.go.active && !mb.destroyed) co.Step();
 			foreach (var mb in Scripts()) mb.routines.RemoveAll(c => c.done);
 			Call("LateUpdate");
+			GUI.windows = Drawn.Where(c => c.Kind == "Window").Select(c => c.Rect).ToArray();
 			Drawn.Clear();
 			foreach (var mb in Scripts().Where(s => s.enabled && s.started))
 			{
@@ -287,14 +290,15 @@ namespace UnityEngine
 			{
 				foreach (var child in go.transform.children.ToList()) Kill(child.go);
 				go.transform.parent?.children.Remove(go.transform);
+				go.destroyed = true;
 				foreach (var c in go.components.ToList()) Kill(c);
 				all.Remove(go);
 			}
 			else if (obj is Component c)
 			{
+				if (c is Transform && !c.go.destroyed) return;
 				if (c is MonoBehaviour mb) Stop(mb);
-				if (!(c is Transform) || c.go.destroyed) c.go.components.Remove(c);
-				else return;
+				if (!c.go.destroyed) c.go.components.Remove(c);
 			}
 			obj.destroyed = true;
 		}

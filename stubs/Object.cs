@@ -23,6 +23,12 @@ namespace UnityEngine
 		public override int GetHashCode() { return base.GetHashCode(); }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
+		/// <summary>Using a destroyed object throws, as in Unity.</summary>
+		internal void Alive()
+		{
+			if (destroyed) throw new MissingReferenceException("The object of type '" + GetType().Name + "' has been destroyed but you are still trying to access it.");
+		}
+
 		/// <summary>Removed at the end of the frame, or t seconds later.</summary>
 		public static void Destroy(Object obj) { Destroy(obj, 0); }
 		public static void Destroy(Object obj, float t) { Host.Destroy(obj, t); }
@@ -33,6 +39,11 @@ namespace UnityEngine
 			var go = target as GameObject ?? (target as Component)?.gameObject;
 			if (go != null) go.transform.root.gameObject.kept = true;
 		}
+	}
+
+	sealed class MissingReferenceException : Exception
+	{
+		internal MissingReferenceException(string message) : base(message) { }
 	}
 
 	public sealed class GameObject : Object
@@ -97,6 +108,7 @@ namespace UnityEngine
 		/// IEnumerator starts as a coroutine.</summary>
 		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
+			Alive();
 			bool received = false;
 			if (active)
 				foreach (var mb in components.OfType<MonoBehaviour>().ToList())

@@ -48,14 +48,14 @@ namespace UnityEngine
 
 		public Vector3 position
 		{
-			get { return parentT == null ? lpos : parentT.TransformPoint(lpos); }
-			set { lpos = parentT == null ? value : parentT.InverseTransformPoint(value); }
+			get { Alive(); return parentT == null ? lpos : parentT.TransformPoint(lpos); }
+			set { Alive(); lpos = parentT == null ? value : parentT.InverseTransformPoint(value); }
 		}
 
 		public Quaternion rotation
 		{
-			get { return parentT == null ? lrot : parentT.rotation * lrot; }
-			set { lrot = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
+			get { Alive(); return parentT == null ? lrot : parentT.rotation * lrot; }
+			set { Alive(); lrot = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
 		}
 
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }

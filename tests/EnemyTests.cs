@@ -91,11 +91,13 @@ public class EnemyTests : World
 		ship.SendMessage("udar", 220);
 		Assert.Equal(4, player.pogodak);
 		Assert.Equal(1, spawn.pogoda);
+		ship.brz = 0;
+		var at = ship.transform.position;
 		Host.Run(0.4f);
 		Assert.True(ship);
 		Host.Run(0.2f);
 		Assert.False(ship);
-		Assert.True(Named("debris").Single().transform.position == ship.transform.position);
+		Assert.True(Named("debris").Single().transform.position == at);
 	}
 
 	[Fact]
@@ -152,6 +154,28 @@ public class EnemyTests : World
 		Assert.Equal(100, player.zivot);
 		Host.Run(2);
 		Assert.True(player.zivot < 100 && plane.zivoti == 20 - (100 - player.zivot));
+	}
+
+	[Fact]
+	public void ShipAAStopsOnceItsPlaneIsDown()
+	{
+		Player(0);
+		var plane = Add<NewBehaviourScript23>("plane");
+		plane.gameObject.AddComponent<AudioSource>();
+		plane.tag = "avion";
+		plane.transform.position = new Vector3(500, 50, 0);
+		plane.dimi = Host.Create("smoke").transform;
+		plane.raspad1 = Fx("wreck");
+		plane.brod = player.transform;
+		var aa = Add<brodpucanje>("aa");
+		aa.metak = Fx("tracer");
+		Host.Frame();
+		plane.SendMessage("udari", 20f);
+		Host.Run(10);
+		Assert.False(plane);
+		Assert.Empty(Named("tracer"));
+		Assert.Equal(80, player.zivot);
+		Assert.All(Host.Errors, e => Assert.StartsWith("brodpucanje: MissingReferenceException", e));
 	}
 
 	[Fact]

@@ -65,6 +65,20 @@ public class MapTests : World
 	}
 
 	[Fact]
+	public void PurchaseInTheOfferOverTheMapTakesTheClickFromTheRegionButtonUnderIt()
+	{
+		Open();
+		offers[0].AddComponent<kupiafr>().skin = Skin();
+		Host.Click("Africa");
+		Host.Run(0.3f);
+		Assert.True(Host.Click("Purchase"));
+		Assert.Equal(2, Get("rate"));
+		Host.Run(2);
+		Assert.False(offers[2].active);
+		Assert.Empty(Host.LoadedLevels);
+	}
+
+	[Fact]
 	public void UnlockedAfricaLoadsItsLevelSelect()
 	{
 		Set("regija", 2);

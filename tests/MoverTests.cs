@@ -45,6 +45,21 @@ public class MoverTests : World
 	}
 
 	[Fact]
+	public void CameraStaysWhereItWasOnceItsTargetIsGone()
+	{
+		var ship = Host.Create("ship");
+		ship.transform.eulerAngles = new Vector3(0, 90, 0);
+		var cam = Add<SmoothFollow1>();
+		cam.target = ship.transform;
+		Object.Destroy(ship);
+		Host.Frame();
+		var p = cam.transform.position;
+		Host.Run(1);
+		Assert.True(cam.transform.position == p);
+		Assert.Empty(Host.Errors);
+	}
+
+	[Fact]
 	public void LookersFaceTheirTagAndKeepTheirFacingWhenItIsGone()
 	{
 		var enemy = Tagged("Enemy", new Vector3(10, 0, 0));
