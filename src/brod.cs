@@ -25,6 +25,21 @@ public float  zivot = 100;
 	joiokr = GameObject.FindGameObjectWithTag("okret");
 	}
 	
+	void Update () {
+		// As in brod1: at zero health time slows, the spawner and medalja hear of it once through
+		// kraj, and zivot is held at 0.
+		if (zivot <=0 )
+		{
+				Time.timeScale = 0.1f;
+		if (kraj == 0) {
+		GameObject.Find("spawn").SendMessage("kraj");
+		PlayerPrefs.SetInt("medalja",PlayerPrefs.GetInt("medalja")+1);
+		kraj = 1;
+		}
+		zivot = 0;
+		}
+	}
+	
 	public void brojac (int poen) {
 		pogodak+=poen;
 	}

@@ -151,6 +151,7 @@ public class spawn : MonoBehaviour {
         font=Screen.height/8; yield return new WaitForSeconds(0.1f);
         font=0; yield return new WaitForSeconds(0.1f);
         font=Screen.height/8;
+        Application.LoadLevel("pocetak");
     }
 	/// <summary>
 	/// Each wave routine spawns its enemies at set delays, at the slot held in ran at that moment,

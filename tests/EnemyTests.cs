@@ -137,16 +137,22 @@ public class EnemyTests : World
 		Assert.Empty(Host.Drawn);
 	}
 
-	[Fact]
-	public void ShipAATurnsToThePlaneFiresWithin20DegreesAndHitsWithin4()
+	/// <summary>The player, a plane at (500, 50, 0) and the ship's AA gun, aimed away from it.</summary>
+	NewBehaviourScript23 PlaneAndAA()
 	{
 		Player(0);
 		var plane = Add<NewBehaviourScript23>("plane");
 		plane.gameObject.AddComponent<AudioSource>();
 		plane.tag = "avion";
 		plane.transform.position = new Vector3(500, 50, 0);
-		var aa = Add<brodpucanje>("aa");
-		aa.metak = Fx("tracer");
+		Add<brodpucanje>("aa").metak = Fx("tracer");
+		return plane;
+	}
+
+	[Fact]
+	public void ShipAATurnsToThePlaneFiresWithin20DegreesAndHitsWithin4()
+	{
+		var plane = PlaneAndAA();
 		Host.Run(0.9f);
 		Assert.Empty(Named("tracer"));
 		Host.Run(0.4f);
@@ -159,16 +165,10 @@ public class EnemyTests : World
 	[Fact]
 	public void ShipAAStopsOnceItsPlaneIsDown()
 	{
-		Player(0);
-		var plane = Add<NewBehaviourScript23>("plane");
-		plane.gameObject.AddComponent<AudioSource>();
-		plane.tag = "avion";
-		plane.transform.position = new Vector3(500, 50, 0);
+		var plane = PlaneAndAA();
 		plane.dimi = Host.Create("smoke").transform;
 		plane.raspad1 = Fx("wreck");
 		plane.brod = player.transform;
-		var aa = Add<brodpucanje>("aa");
-		aa.metak = Fx("tracer");
 		Host.Frame();
 		plane.SendMessage("udari", 20f);
 		Host.Run(10);

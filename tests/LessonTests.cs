@@ -5,18 +5,6 @@ using Xunit;
 
 public class LessonTests : World
 {
-	/// <summary>Stands for the scene's own scripts on "slovko" and "cent": slovko brings the balls,
-	/// laid out a unit a pixel, onto the page a tenth of a unit apart.</summary>
-	class Receiver : MonoBehaviour
-	{
-		internal int stars;
-		void Star()
-		{
-			stars++;
-			if (name == "slovko") foreach (var g in Named("lopta")) g.transform.position *= 0.1f;
-		}
-	}
-
 	static readonly Vector3 Off = new Vector3(2, 2.5f, 0), Hand = new Vector3(0.05f, 0.05f, 0);
 	GameObject z;
 	slovo letter;
@@ -46,16 +34,16 @@ public class LessonTests : World
 		Eye(new Vector3(0, 2, -4.5f));
 		z = Host.Create("sveska", typeof(Renderer), typeof(BoxCollider));
 		z.transform.position = new Vector3(2, 2, 0.5f);
-		z.transform.localScale = new Vector3(4.2f, 4.2f, 1);
+		z.transform.localScale = new Vector3(4, 4, 1);
 		letter = z.AddComponent<slovo>();
 		letter.destTex1 = new[] { Letter() };
 		letter.prazna = Blank("prazna");
-		letter.lopta = Host.Create("lopta", typeof(Renderer)).transform;
+		letter.lopta = Host.Create("lopta", typeof(Renderer), typeof(NewBehaviourScript34)).transform;
 		letter.lopta.tag = markerTag;
 		letter.lopta.position = new Vector3(-9, -9, 0);
 		letter.lopta.renderer.enabled = false;
-		Host.Create("slovko", typeof(Receiver));
-		Host.Create("cent", typeof(Receiver));
+		Host.Create("slovko", typeof(smanjenje));
+		Host.Create("cent", typeof(smanjenje));
 		z.active = shown;
 	}
 
@@ -86,6 +74,13 @@ public class LessonTests : World
 		return Named("lopta").Select(g => g.transform.position).Where(p => p.x >= 0).Take(n).ToArray();
 	}
 
+	/// <summary>A stroke down the letter's stem and along its base, where the page shows them.</summary>
+	static Vector3[] Stroke()
+	{
+		var along = Enumerable.Range(0, 34).Select(i => 2.2f - 0.04f * i);
+		return along.Select(y => new Vector3(0.875f, y, 0)).Concat(along.Reverse().Select(x => new Vector3(x, 0.875f, 0))).ToArray();
+	}
+
 	static void Draw(Vector3[] points, Vector3 shift = default)
 	{
 		Host.Hold(0, true);
@@ -112,15 +107,16 @@ public class LessonTests : World
 		Assert.True(lesson.audio.isPlaying);
 		Host.Run(12, 0.1f);
 		Assert.True(z.active);
-		Draw(Marks());
+		Draw(Stroke());
 		Assert.Empty(Named("linija"));
 		Host.Run(12, 0.1f);
-		Draw(Marks());
-		Assert.Equal(Marks().Length, Named("linija").Length);
+		Draw(Stroke());
+		int dots = Named("linija").Length;
+		Assert.Equal(67, dots);
 		Assert.True(Host.Click(""));
 		Host.Run(0.4f);
 		Assert.Equal(new[] { "bravo" }, Heard(lesson));
-		Assert.Equal(Marks().Length, Named("part").Length);
+		Assert.Equal(dots, Named("part").Length);
 		Host.Run(6.7f);
 		Assert.Equal(new[] { "arappocetak" }, Host.LoadedLevels);
 		Assert.Empty(Host.Errors);
@@ -215,12 +211,12 @@ public class LessonTests : World
 		Notebook("slovo", true);
 		var pic = Letter();
 		letter.destTex1 = new[] { Blank(), pic };
-		Host.Frame();
+		Host.Run(0.04f);
 		var ink = from x in Enumerable.Range(8, 15) from y in Enumerable.Range(8, 15) where x < 10 || y < 10 select (x, y);
 		Assert.Equal(ink, Marks().Select(p => ((int)System.Math.Round(p.x * 10), (int)System.Math.Round(p.y * 10))).OrderBy(p => p));
 		Assert.Same(pic, z.renderer.material.mainTexture);
 		Assert.Equal((512, 512), (pic.width, pic.height));
-		Assert.All(new[] { "slovko", "cent" }, n => Assert.Equal(1, GameObject.Find(n).GetComponent<Receiver>().stars));
+		Assert.All(new[] { "slovko", "cent" }, n => Assert.Equal(0.1f, GameObject.Find(n).transform.localScale.x, 5));
 		z.SendMessage("prazno");
 		Assert.Same(letter.prazna, z.renderer.material.mainTexture);
 	}
@@ -240,7 +236,7 @@ public class LessonTests : World
 		Host.Frame();
 		Assert.Contains("NullReferenceException", Host.Errors.Last());
 		Assert.Equal(56, Marks().Length);
-		Assert.Equal(0, GameObject.Find("cent").GetComponent<Receiver>().stars);
+		Assert.Equal(1, GameObject.Find("cent").transform.localScale.x);
 	}
 
 	[Fact]

@@ -150,6 +150,26 @@ public class StationTests : World
 	}
 
 	[Fact]
+	public void StationShipAtZeroHealthEndsTheMissionOnceAndHoldsItsBarAtZero()
+	{
+		var spawn = Spawn();
+		var ship = Add<brod>("ship");
+		ship.tex = Blank("health");
+		ship.vatra = Host.Create("fire");
+		ship.ekek = Fx("blast");
+		for (int i = 0; i < 3; i++) Host.Create("eko").tag = "eko";
+		ship.SendMessage("udar", 120);
+		Host.Run(1);
+		ship.SendMessage("udar", 20);
+		Host.Run(1);
+		Assert.Equal(0, ship.zivot);
+		Assert.Equal(0, Width(ship.tex));
+		Assert.Equal(0.1f, Time.timeScale);
+		Assert.Equal(1, spawn.a);
+		Assert.Equal(1, Get("medalja"));
+	}
+
+	[Fact]
 	public void ShipAtZeroHealthEndsTheMissionOnceAndAHitWithoutEkoObjectsStillCounts()
 	{
 		var spawn = Spawn();

@@ -105,11 +105,13 @@ public class WaveTests : World
 		Assert.Empty(Host.Errors);
 	}
 
-	[Fact]
-	public void FailureBlinksMissionFailedKeepsTheLevelAndLoadsTheRegionScreen()
+	[Theory]
+	[InlineData(typeof(spawn), "nivo", "pocetak")]
+	[InlineData(typeof(spawnstalingrad), "nivo3", "pocetak2")]
+	public void FailureBlinksMissionFailedKeepsTheLevelAndLoadsTheRegionScreen(Type type, string key, string screen)
 	{
-		Set("nivo3", 4);
-		Mission(typeof(spawnstalingrad));
+		Set(key, 4);
+		Mission(type);
 		GameObject.Find("spawn").SendMessage("kraj");
 		var shown = "";
 		for (int i = 0; i < 40; i++)
@@ -119,8 +121,8 @@ public class WaveTests : World
 		}
 		Assert.Matches("^0+1+0+1+0+1+0+$", shown);
 		Assert.Equal(2, Get("uspeh"));
-		Assert.Equal(4, Get("nivo3"));
-		Assert.Equal(new[] { "pocetak2" }, Host.LoadedLevels);
+		Assert.Equal(4, Get(key));
+		Assert.Equal(new[] { screen }, Host.LoadedLevels);
 	}
 
 	[Fact]
