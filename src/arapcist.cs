@@ -56,6 +56,14 @@ public class arapcist : MonoBehaviour {
 		if (zsa==1)
 			{
 			zsa=0;
+			// Each measurement starts from empty sums and inverted bounds (min 3, max -3), so the
+			// first dot sets both.
+			pozx=0;
+			pozy=0;
+			xmin=3;
+			xmax=-3;
+			ymin=3;
+			ymax=-3;
 			GameObject[] lin = GameObject.FindGameObjectsWithTag("linija");
 			foreach(GameObject i in lin)
 				{
@@ -77,8 +85,7 @@ public class arapcist : MonoBehaviour {
 				if (i.transform.position.x<xmin) xmin=i.transform.position.x;
 				if (i.transform.position.x>xmax) xmax=i.transform.position.x;
 				// The scale is rewritten on every pass, so only the value after the last dot
-				// matters; xmin and xmax are never reset here, so they carry over from earlier
-				// rounds.
+				// matters.
 				float dexx= (xmax-xmin)*0.068f;
 				Vector3 csk=centar.localScale;
 				csk.x=dexx;

@@ -274,7 +274,7 @@ public class arapski : MonoBehaviour {
 		rez=1;
 		StartCoroutine(gogo());
 		zel=0;
-		zsa1=1;
+		zsa1=0;
 		yield return new WaitForSeconds(0.2f);
 		zel=0;
 		// Moving centar to x 15 at unit scale takes it off the page once the measurement has read

@@ -15,7 +15,7 @@ public class slovo : MonoBehaviour {
         destTex.SetPixels (pix);
         destTex.Apply ();
         GameObject noGO = GameObject.Find ("slovko");
-        // Shrinking the copy to 40x40 makes each grid cell one pixel, so at most 40 by 39 balls
+        // Shrinking the copy to 40x40 makes each grid cell one pixel, so at most 40 by 40 balls
         // can be placed.
         TextureScale.Bilinear(destTex, 40, 40, 0);
         destTex.Apply ();
@@ -24,8 +24,7 @@ public class slovo : MonoBehaviour {
         
         if (destTex) {
             for (int i = 0; i < destTex.width; i++) {          
-                // The inner bound uses width-1, so the top row of the 40x40 grid is never scanned.
-                for (int j = 0; j < destTex.width-1; j++) { 
+                for (int j = 0; j < destTex.height; j++) { 
                     // Only pixels darker than 0.03 grayscale count as part of the letter.
                     if (destTex.GetPixel (i, j).grayscale < 0.03f) {
                         // The clone is placed where lopta stood before this step, and lopta is

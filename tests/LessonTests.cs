@@ -9,13 +9,13 @@ public class LessonTests : World
 	GameObject z;
 	slovo letter;
 
-	static Texture2D Letter()
+	static Texture2D Letter(int top = 18)
 	{
 		var px = new Color[32 * 32];
 		for (int i = 0; i < px.Length; i++)
 		{
 			int x = i % 32, y = i / 32;
-			px[i] = x >= 6 && x < 8 && y >= 6 && y < 18 || y >= 6 && y < 8 && x >= 6 && x < 18 ? new Color(0, 0, 0) : Color.white;
+			px[i] = x >= 6 && x < 8 && y >= 6 && y < top || y >= 6 && y < 8 && x >= 6 && x < 18 ? new Color(0, 0, 0) : Color.white;
 		}
 		var t = new Texture2D(32, 32);
 		t.SetPixels(px);
@@ -173,6 +173,7 @@ public class LessonTests : World
 		Draw(Marks(), Hand);
 		Assert.True(Host.Click(""));
 		Host.Run(0.5f);
+		Assert.DoesNotContain("", Buttons);
 		Assert.All(Named("lopta"), g => Assert.True(g.tag == "slovo1" && g.renderer.enabled));
 		Assert.True((lesson.centar.position - new Vector3(0.85f, 0.85f, 0)).magnitude < 1e-4f);
 		Assert.True((lesson.centar.localScale - new Vector3(1.4f, 1.4f, 1)).magnitude < 1e-4f);
@@ -193,9 +194,12 @@ public class LessonTests : World
 		lesson.sveskacista.active = false;
 		Host.Run(0.3f);
 		Assert.Equal("zsam", lesson.animation.playing);
-		Draw(Marks(), Hand);
+		Draw(Marks().Append(Off).Append(Off + Hand + Hand).ToArray(), Hand);
 		Assert.True(Host.Click(""));
-		Host.Run(0.5f);
+		Host.Run(0.35f);
+		Assert.True((lesson.centar.position - new Vector3(2.1f, 2.6f, 0)).magnitude < 1e-4f);
+		Assert.True((lesson.centar.localScale - new Vector3(0.0068f, 0.007f, 1)).magnitude < 1e-4f);
+		Host.Run(0.15f);
 		Assert.Equal(new[] { "zsam", "bravo" }, Heard(lesson));
 		Host.Run(10);
 		Assert.False(z.active);
@@ -209,10 +213,10 @@ public class LessonTests : World
 	{
 		Set("slovo", 1);
 		Notebook("slovo", true);
-		var pic = Letter();
+		var pic = Letter(32);
 		letter.destTex1 = new[] { Blank(), pic };
 		Host.Run(0.04f);
-		var ink = from x in Enumerable.Range(8, 15) from y in Enumerable.Range(8, 15) where x < 10 || y < 10 select (x, y);
+		var ink = from x in Enumerable.Range(8, 15) from y in Enumerable.Range(8, 32) where x < 10 || y < 10 select (x, y);
 		Assert.Equal(ink, Marks().Select(p => ((int)System.Math.Round(p.x * 10), (int)System.Math.Round(p.y * 10))).OrderBy(p => p));
 		Assert.Same(pic, z.renderer.material.mainTexture);
 		Assert.Equal((512, 512), (pic.width, pic.height));
