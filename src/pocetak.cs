@@ -118,7 +118,7 @@ public class pocetak : MonoBehaviour {
 				if (GUI.Button (new Rect (8 * Screen.width / 19,7 * Screen.height / 9, Screen.width / 6, Screen.height / 6), "+")) {
 					PlayerPrefs.SetInt("nivo",PlayerPrefs.GetInt("nivo")+1);
 					niv=PlayerPrefs.GetInt("nivo");
-					if (niv==niv1-1)
+					if (niv==niv1)
 						med=1;
 					else
 						med=0;

@@ -117,7 +117,7 @@ public class pocetak1 : MonoBehaviour {
 				if (GUI.Button (new Rect (8 * Screen.width / 19,7 * Screen.height / 9, Screen.width / 6, Screen.height / 6), "+")) {
 					PlayerPrefs.SetInt("nivo2",PlayerPrefs.GetInt("nivo2")+1);
 					niv=PlayerPrefs.GetInt("nivo2");
-					if (niv==niv1-1)
+					if (niv==niv1)
 						med=1;
 					else
 						med=0;

@@ -147,9 +147,9 @@ public class pocetak2 : MonoBehaviour
             {
                 PlayerPrefs.SetInt("nivo3", PlayerPrefs.GetInt("nivo3") + 1);
                 niv = PlayerPrefs.GetInt("nivo3");
-                // med is set to 1 only when the selected level is one below niv1; otherwise
-                // stepping clears it.
-                if (niv == niv1 - 1)
+                // med is set to 1 only when the selected level is niv1, the highest reached;
+                // otherwise stepping clears it.
+                if (niv == niv1)
                     med = 1;
                 else
                     med = 0;

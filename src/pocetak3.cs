@@ -127,8 +127,8 @@ GUI.DrawTexture (new Rect (Screen.width/62+p*Screen.width/60,Screen.height/33, S
 		if(GUI.Button (new Rect (8*Screen.width/19,7*Screen.height/9,  Screen.width/6,Screen.height/6), "+")){
 		PlayerPrefs.SetInt("nivo4",PlayerPrefs.GetInt("nivo4")+1);
 			niv=	PlayerPrefs.GetInt("nivo4");
-			// med is set again only when the raised level is one below the highest reached.
-			if(niv==niv1-1)	med=1;
+			// med is set again only when the raised level is the highest reached.
+			if(niv==niv1)	med=1;
 				else		med=0;
 		}}
 		

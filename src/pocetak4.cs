@@ -110,8 +110,8 @@ public void OnGUI(){
 		if(GUI.Button (new Rect (8*Screen.width/19,7*Screen.height/9,  Screen.width/6,Screen.height/6), "+")){
 		PlayerPrefs.SetInt("nivo5",PlayerPrefs.GetInt("nivo5")+1);
 			niv=	PlayerPrefs.GetInt("nivo5");
-			// med becomes 1 only when stepping up lands one below the highest level reached.
-			if(niv==niv1-1)	med=1;
+			// med becomes 1 only when stepping up lands on the highest level reached.
+			if(niv==niv1)	med=1;
 				else		med=0;
 		}}
 		if(niv<16)GUI.Label(new Rect (Screen.width/4,Screen.height/8, Screen.width/2 ,Screen.height/2), "Level "+PlayerPrefs.GetInt("nivo5").ToString("f0"));

@@ -15,6 +15,8 @@ public class spawn : MonoBehaviour {
 	public int font=20;
 	public int texvr=4;
 	public int tim;
+	// True while titi runs, so each warning starts one blink.
+	private bool blinking;
 	public int am=4;
     public Texture texpau; 
     public Texture texpla;
@@ -85,22 +87,22 @@ public class spawn : MonoBehaviour {
 		GUI.Label (new Rect (Screen.width/3,Screen.height/4, Screen.width/2, Screen.height/2), "Mission Complete");
 		PlayerPrefs.SetInt("uspeh", 1);
 		}
-        // The warning icon is drawn only while tim is 0, so titi switching tim makes it blink, and
-        // titi is started again on every GUI call in that state.
+        // The warning icon is drawn only while tim is 0, so titi switching tim makes it blink;
+        // titi is started once per warning.
         if (texvr==0 && tim==0)
 		{
 			GUI.DrawTexture(new Rect(Screen.width/4,1*Screen.height/80,Screen.height/6,Screen.height/6),tex[0]);
-        	StartCoroutine(titi());
+        	if (!blinking) StartCoroutine(titi());
 		}
         if (texvr==1 && tim==0)
         {
         	GUI.DrawTexture(new Rect(Screen.width/4,1*Screen.height/80,Screen.height/6,Screen.height/6),tex[1]);
-        	StartCoroutine(titi());
+        	if (!blinking) StartCoroutine(titi());
         }
         if (texvr==2 && tim==0)
         {
         	GUI.DrawTexture(new Rect(Screen.width/4,1*Screen.height/80,Screen.height/6,Screen.height/6),tex[2]);
-        	StartCoroutine(titi());
+        	if (!blinking) StartCoroutine(titi());
         }
 	}
     /// <summary>
@@ -109,6 +111,7 @@ public class spawn : MonoBehaviour {
     /// </summary>
     IEnumerator titi()
     {
+    	blinking = true;
     	yield return new WaitForSeconds(0.3f);
     	tim=1;
     	yield return new WaitForSeconds(0.3f);
@@ -122,6 +125,7 @@ public class spawn : MonoBehaviour {
     	texvr=4;
     	yield return new WaitForSeconds(0.1f);
     	tim=0;
+    	blinking = false;
     }
     /// <summary>
     /// This marks the mission complete, raises the saved level once, and after 3 seconds loads the

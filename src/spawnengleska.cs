@@ -17,6 +17,8 @@ public class spawnengleska : MonoBehaviour {
 	public int font = 20;
 	public int texvr = 4;
 	public int tim;
+	// True while titi runs, so each warning starts one blink.
+	private bool blinking;
 	public Texture texpau;
 	public Texture texpla;
 	public int pauza;
@@ -152,7 +154,7 @@ public class spawnengleska : MonoBehaviour {
 	
 	/// <summary>
 	/// Called with the number of kills to add. On fixed levels pogodak1 shows the kills still
-	/// needed. On endless levels pogodaks keeps the running score that kraj stores as the high
+	/// needed. On endless levels pogodaks keeps the running score that kraj stores as the last
 	/// score.
 	/// </summary>
 	public virtual void pogodak(int broj)
@@ -294,20 +296,20 @@ public class spawnengleska : MonoBehaviour {
 				GUI.DrawTexture (new Rect(Screen.width/2,Screen.height/4,Screen.height/2,Screen.height/2),medal); 
 			
 					// Only texvr values 0 to 2 have an alert texture. titi sets texvr back to 4,
-					// which draws nothing. The value 5 set by some waves also draws nothing, and
-					// OnGUI starts another titi on each GUI event while tim is 0.
+					// which draws nothing. The value 5 set by some waves also draws nothing. OnGUI
+					// starts titi once per alert.
 					if (texvr == 0 && tim == 0) {
 		  GUI.DrawTexture (new Rect(Screen.width/4,1 * Screen.height/80,Screen.height/6,Screen.height/6),tex[0]); 
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 	if (texvr == 1 && tim == 0) {
 		  GUI.DrawTexture (new Rect(Screen.width/4,1 * Screen.height/80,Screen.height/6,Screen.height/6),tex[1]); 
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 		
 	if (texvr == 2 && tim == 0) {
 		  GUI.DrawTexture (new Rect(Screen.width/4,1 * Screen.height/80,Screen.height/6,Screen.height/6),tex[2]); 
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 		
 		// Level 1 shows the tutorial overlay for 4 seconds. mumu is started on every GUI event
@@ -331,6 +333,7 @@ public class spawnengleska : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator titi()
 	{
+		blinking = true;
 		yield return new WaitForSeconds(0.3f);
 		tim = 1;
 		yield return new WaitForSeconds(0.3f);
@@ -344,6 +347,7 @@ public class spawnengleska : MonoBehaviour {
 		texvr = 4;
 		yield return new WaitForSeconds(0.1f);
 		tim = 0;
+		blinking = false;
 		
 	}
 	
@@ -382,8 +386,8 @@ public class spawnengleska : MonoBehaviour {
 	
 	/// <summary>
 	/// Blinks "Mission Failed" by switching the label font between 0 and Screen.height / 8, then
-	/// returns to the menu. On endless levels the score is saved as the high score under a key
-	/// chosen by "oruzje".
+	/// returns to the menu. On endless levels the score is saved as the last score under a key
+	/// chosen by "oruzje"; pocetakeng16 keeps the best under that key with a 1 added.
 	/// </summary>
 	public virtual IEnumerator kraj()
 	{
@@ -411,7 +415,7 @@ public class spawnengleska : MonoBehaviour {
 			
 		else {
 		// LoadLevel takes effect at the end of the frame, so the score keys below are still
-		// written before the scene changes.
+		// written before the scene changes. They hold the last score; pocetakeng16 keeps the best.
 		Application.LoadLevel("pocetakeng16");
 		if (PlayerPrefs.GetInt("oruzje") == 1)
 			PlayerPrefs.SetInt("hsengm",pogodaks);

@@ -17,6 +17,8 @@ public class spawnnormandi : MonoBehaviour
 	public int font = 20;
 	public int texvr= 4;
 	public int tim;
+	// True while titi runs, so each warning starts one blink.
+	private bool blinking;
 	public int am=4;
 	public Texture texpau;
 	public Texture texpla;
@@ -124,7 +126,7 @@ public class spawnnormandi : MonoBehaviour
 			pogoda = pogoda + broj;
 			pogodak1 = pogoci[ni-1]-pogoda;}
 		// Random mode also keeps pogodaks as its running score. OnGUI shows that score, and kraj
-		// saves it as the high score.
+		// saves it as the last score.
 		if(ni>15){
 			pogoda = pogoda + broj;
 			pogodak1 = brojran-pogoda;
@@ -229,17 +231,17 @@ public class spawnnormandi : MonoBehaviour
 		if(texvr==0 && tim==0)
 		{
 			GUI.DrawTexture (new Rect(Screen.width/4,1*Screen.height/80,Screen.height/6,Screen.height/6),tex[0]);
-		StartCoroutine(titi());
+		if (!blinking) StartCoroutine(titi());
 		}
 		if(texvr==1 && tim==0)
 		{
 			GUI.DrawTexture (new Rect(Screen.width/4,1*Screen.height/80,Screen.height/6,Screen.height/6),tex[1]);
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 		if(texvr==2 && tim==0)
 		{
 			GUI.DrawTexture (new Rect(Screen.width/4,1*Screen.height/80,Screen.height/6,Screen.height/6),tex[2]);
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 	}
 	
@@ -248,6 +250,7 @@ public class spawnnormandi : MonoBehaviour
 	/// so the warning stops.
 	/// </summary>
 	public IEnumerator  titi (){
+		blinking = true;
 		yield return new WaitForSeconds (0.3f);
 		tim =1;
 		yield return new WaitForSeconds (0.3f);
@@ -262,6 +265,7 @@ public class spawnnormandi : MonoBehaviour
 		texvr =4;
 		yield return new WaitForSeconds (0.1f);
 		tim =0;
+		blinking = false;
 	}
 		
 	/// <summary>
@@ -318,8 +322,9 @@ public class spawnnormandi : MonoBehaviour
 		// Levels 1 to 15 go back to level select. Random mode goes to its own scene.
 		if(ni<16)Application.LoadLevel("pocetak3");else
 		{
-			// LoadLevel finishes at the end of the frame, so the high-score writes below still
-			// run. Each weapon value from 1 to 3 keeps its own score key.
+			// LoadLevel finishes at the end of the frame, so the last-score writes below still
+			// run. Each weapon value from 1 to 3 keeps its own score key; pocetaknorm16 keeps the
+			// best under that key with a 1 added.
 			Application.LoadLevel("pocetaknorm16");
 			if(PlayerPrefs.GetInt("oruzje")==1)PlayerPrefs.SetInt("hsnorm",pogodaks);
 			if(PlayerPrefs.GetInt("oruzje")==2)PlayerPrefs.SetInt("hsnora",pogodaks);
@@ -734,9 +739,7 @@ public class spawnnormandi : MonoBehaviour
 		ran1 = ran;
 		texvr = 0;
 		yield return new WaitForSeconds (7);
-		// The enemy index here depends on easing. It goes from 0 up to 10, so enemi needs 11
-		// entries when olaks is 5.
-		Instantiate (enemi[0+2*olaks],pozicije[ran].position,pozicije[ran].rotation);
+		Instantiate (enemi[0],pozicije[ran].position,pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 0;
 		yield return new WaitForSeconds (5+2*olaks);
@@ -881,7 +884,7 @@ public class spawnnormandi : MonoBehaviour
 		ran1 = ran;
 		yield return new WaitForSeconds (10+2*olaks);
 		Instantiate (enemi[0],pozicije[ran].position,pozicije[ran].rotation);
-		texvr = 1;
+		texvr = 0;
 		ran1 = ran;
 		yield return new WaitForSeconds (7+2*olaks);
 		Instantiate (enemi[3],pozicije[ran].position,pozicije[ran].rotation);
@@ -926,7 +929,7 @@ public class spawnnormandi : MonoBehaviour
 		ran1 = ran;
 		yield return new WaitForSeconds (10+2*olaks);
 		Instantiate (enemi[0],pozicije[ran].position,pozicije[ran].rotation);
-		texvr = 1;
+		texvr = 0;
 		ran1 = ran;
 		yield return new WaitForSeconds (7+2*olaks);
 		Instantiate (enemi[6],pozicije[ran].position,pozicije[ran].rotation);

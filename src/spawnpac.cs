@@ -21,6 +21,8 @@ public class spawnpac : MonoBehaviour {
 	public int font;
 	public int texvr;
 	public int tim;
+	// True while titi runs, so each warning starts one blink.
+	private bool blinking;
 	public int am;
 
 	public Texture texpau;
@@ -198,7 +200,7 @@ public class spawnpac : MonoBehaviour {
 	/// <summary>
 	/// Adds broj hits and recomputes the remaining count shown on screen. In levels 1 to 15 the
 	/// count runs from the table target down to 0. In endless mode it counts down from brojran, and
-	/// pogodaks keeps the running total that becomes the saved high score.
+	/// pogodaks keeps the running total that becomes the saved last score.
 	/// </summary>
 	public virtual void pogodak ( int broj  )
 	{
@@ -373,21 +375,21 @@ public class spawnpac : MonoBehaviour {
 		{
 			GUI.DrawTexture(new Rect(Screen.width / 4, 1 * Screen.height / 80, Screen.height / 6, Screen.height / 6), tex[0]);
 
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 
 		if(texvr == 1 && tim == 0)
 		{
 			GUI.DrawTexture(new Rect(Screen.width / 4, 1 * Screen.height / 80, Screen.height / 6, Screen.height / 6), tex[1]);
 
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 
 		if(texvr == 2 && tim == 0)
 		{
 			GUI.DrawTexture(new Rect(Screen.width / 4, 1 * Screen.height / 80, Screen.height / 6, Screen.height / 6), tex[2]);
 
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 	}
 
@@ -397,6 +399,8 @@ public class spawnpac : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator titi (  )
 	{
+		blinking = true;
+
 		yield return new WaitForSeconds(0.3f);
 
 		tim = 1;
@@ -422,6 +426,8 @@ public class spawnpac : MonoBehaviour {
 		yield return new WaitForSeconds(0.1f);
 
 		tim = 0;
+
+		blinking = false;
 	}
 
 	/// <summary>
@@ -510,8 +516,8 @@ public class spawnpac : MonoBehaviour {
 		else
 		{
 			// Application.LoadLevel switches scenes at the end of the frame, so the score lines
-			// below still run. The score is stored under a separate key for each weapon setting,
-			// chosen by oruzje.
+			// below still run. The last score is stored under a separate key for each weapon
+			// setting, chosen by oruzje; pocetakpaci16 keeps the best under that key with a 1 added.
 			Application.LoadLevel("pocetakpaci16");
 
 			if(PlayerPrefs.GetInt("oruzje") == 1)

@@ -31,6 +31,8 @@ public class spawnpustinja : MonoBehaviour
     public int texvr = 4;
 
     public int tim;
+    // True while titi runs, so each warning starts one blink.
+    private bool blinking;
 
     public int am = 4;
 
@@ -293,7 +295,7 @@ public class spawnpustinja : MonoBehaviour
     /// <summary>
     /// Adds broj hits. On scripted levels pogodak1 becomes the hits still needed; for example,
     /// target 9 with 4 hits shows 5. On endless levels pogodaks is the running score that kraj
-    /// stores as the high score.
+    /// stores as the last score.
     /// </summary>
     public virtual void pogodak(int broj)
     {
@@ -381,22 +383,22 @@ public class spawnpustinja : MonoBehaviour
             GUI.DrawTexture(new Rect(Screen.width / 2, Screen.height / 4, Screen.height / 2, Screen.height / 2), medal);
         }
         // Only enemy icons 0 to 2 have a warning picture. texvr 3, 4 and the 4 left by titi draw
-        // nothing, and texvr values above 2 from nivoran1 also draw nothing. Each call while tim
-        // is 0 also starts another titi.
+        // nothing, and texvr values above 2 from nivoran1 also draw nothing. titi is started once
+        // per warning.
         if (texvr == 0 && tim == 0)
         {
             GUI.DrawTexture(new Rect(Screen.width / 4, 1 * Screen.height / 80, Screen.height / 6, Screen.height / 6), tex[0]);
-            StartCoroutine_Auto(titi());
+            if (!blinking) StartCoroutine_Auto(titi());
         }
         if (texvr == 1 && tim == 0)
         {
             GUI.DrawTexture(new Rect(Screen.width / 4, 1 * Screen.height / 80, Screen.height / 6, Screen.height / 6), tex[1]);
-            StartCoroutine_Auto(titi());
+            if (!blinking) StartCoroutine_Auto(titi());
         }
         if (texvr == 2 && tim == 0)
         {
             GUI.DrawTexture(new Rect(Screen.width / 4, 1 * Screen.height / 80, Screen.height / 6, Screen.height / 6), tex[2]);
-            StartCoroutine_Auto(titi());
+            if (!blinking) StartCoroutine_Auto(titi());
         }
     }
 
@@ -407,6 +409,7 @@ public class spawnpustinja : MonoBehaviour
     /// </summary>
     public virtual IEnumerator titi()
     {
+        blinking = true;
         yield return new WaitForSeconds(0.3f);
         tim = 1;
         yield return new WaitForSeconds(0.3f);
@@ -420,6 +423,7 @@ public class spawnpustinja : MonoBehaviour
         texvr = 4;
         yield return new WaitForSeconds(0.1f);
         tim = 0;
+        blinking = false;
     }
 
     /// <summary>
@@ -488,9 +492,10 @@ public class spawnpustinja : MonoBehaviour
             Application.LoadLevel("pocetak1");
             yield break;
         }
-        // For endless play, the high score is written under a key chosen by the oruzje value, 1 to
+        // For endless play, the last score is written under a key chosen by the oruzje value, 1 to
         // 3. Any other value writes nothing. The key is overwritten with pogodaks whether or not
-        // it is higher. These writes follow the LoadLevel call within the same coroutine step.
+        // it is higher: pocetakafr16 keeps the best under that key with a 1 added. These writes
+        // follow the LoadLevel call within the same coroutine step.
         Application.LoadLevel("pocetakafr16");
         if (PlayerPrefs.GetInt("oruzje") == 1)
         {
@@ -524,9 +529,7 @@ public class spawnpustinja : MonoBehaviour
         ran1 = ran;
         texvr = 1;
         yield return new WaitForSeconds(9f);
-        // The prefab index grows with olaks: 0 on the first attempt, 2 on the second and 10 at the
-        // cap of 5. It therefore relies on enemi holding at least 11 prefabs.
-        UnityEngine.Object.Instantiate(enemi[0 + 2 * olaks], pozicije[ran].position, pozicije[ran].rotation);
+        UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
         ran1 = ran;
         texvr = 0;
         yield return new WaitForSeconds(4f + 2f * olaks);
@@ -877,7 +880,7 @@ public class spawnpustinja : MonoBehaviour
     }
 
     /// <summary>
-    /// Scripted wave for level 11. The second enemi[0] spawn sets texvr to 1.
+    /// Scripted wave for level 11.
     /// </summary>
     public virtual IEnumerator nivo11()
     {
@@ -888,7 +891,7 @@ public class spawnpustinja : MonoBehaviour
         yield return new WaitForSeconds(8f);
         UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
         ran1 = ran;
-        texvr = 1;
+        texvr = 0;
         yield return new WaitForSeconds(7f + 2f * olaks);
         UnityEngine.Object.Instantiate(enemi[2], pozicije[ran].position, pozicije[ran].rotation);
         ran1 = ran;

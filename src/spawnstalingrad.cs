@@ -14,6 +14,8 @@ public class spawnstalingrad : MonoBehaviour
 	public int font = 20;
 	public int texvr = 4;
 	public int tim;
+	// True while titi runs, so each warning starts one blink.
+	private bool blinking;
 	public int am = 4;
 	public Texture texpau, texpla;
 	public int pauza;
@@ -131,7 +133,7 @@ public class spawnstalingrad : MonoBehaviour
 	/// <summary>
 	/// Called with the number of hits to add. Below stage 16 pogodak1 counts down the hits still
 	/// needed. In endless mode pogodaks is the running total that OnGUI shows and kraj saves as the
-	/// high score.
+	/// last score.
 	/// </summary>
 	public virtual void pogodak(int broj)
 	{
@@ -266,17 +268,17 @@ public class spawnstalingrad : MonoBehaviour
 		if (texvr == 0 && tim == 0)
 		{
 			GUI.DrawTexture(new Rect(Screen.width / 4, 1* Screen.height / 80, Screen.height / 6, Screen.height /6), tex[0]);
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 		if (texvr == 1 && tim == 0)
 		{
 			GUI.DrawTexture(new Rect(Screen.width / 4, 1*Screen.height / 80, Screen.height / 6, Screen.height /6), tex[1]);
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 		if (texvr == 2 && tim == 0)
 		{
 			GUI.DrawTexture(new Rect(Screen.width / 4, 1*Screen.height / 80, Screen.height / 6, Screen.height /6), tex[2]);
-			StartCoroutine(titi());
+			if (!blinking) StartCoroutine(titi());
 		}
 	}
 	/// <summary>
@@ -285,6 +287,7 @@ public class spawnstalingrad : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator titi()
 	{
+		blinking = true;
 		yield return new WaitForSeconds(.3f);
 		tim = 1;
 		yield return new WaitForSeconds(.3f);
@@ -298,6 +301,7 @@ public class spawnstalingrad : MonoBehaviour
 		texvr = 4;
 		yield return new WaitForSeconds(.1f);
 		tim = 0;
+		blinking = false;
 	}
 	/// <summary>
 	/// Stage won. Sets "lako" to 0 so the next stage starts with no extra time. c guards against
@@ -359,9 +363,10 @@ public class spawnstalingrad : MonoBehaviour
 			Application.LoadLevel("pocetak2");
 		else
 		{
-			// LoadLevel only switches scenes once the frame ends, so the high score writes below
+			// LoadLevel only switches scenes once the frame ends, so the last-score writes below
 			// still run. In endless mode the total hits is stored under a separate key for each
-			// "oruzje" value 1 to 3; any other value saves nothing.
+			// "oruzje" value 1 to 3; any other value saves nothing. pocetakstal16 keeps the best
+			// under that key with a 1 added.
 			Application.LoadLevel("pocetakstal16");
 			if (PlayerPrefs.GetInt("oruzje") == 1)
 				PlayerPrefs.SetInt("hsstam", pogodaks);
@@ -758,10 +763,9 @@ public class spawnstalingrad : MonoBehaviour
 	public virtual IEnumerator nivo11()
 	{
 		yield return new WaitForSeconds(2);
-		// This spawns prefab 0 but sets texvr to 1, so the icon shown is the one for type 1.
 		Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
-		texvr = 1;
+		texvr = 0;
 		yield return new WaitForSeconds(8);
 		Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;

@@ -61,8 +61,9 @@ public class LevelSelectTests : World
 	{
 		Set(key, 3);
 		Set(top, 2);
-		Open(type);
+		var s = Open(type);
 		Assert.Equal(3, Get(top));
+		Assert.Equal(1, s.med);
 		Assert.DoesNotContain("+", Buttons);
 		for (int i = 0; i < 2; i++)
 		{
@@ -76,6 +77,8 @@ public class LevelSelectTests : World
 		{
 			Host.Click("+");
 			Host.Frame();
+			// Only the highest level reached is marked the newest.
+			Assert.Equal(i, s.med);
 		}
 		Assert.Equal(3, Get(key));
 		Assert.Equal(3, Get(top));

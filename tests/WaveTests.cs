@@ -75,6 +75,58 @@ public class WaveTests : World
 	}
 
 	[Theory]
+	[InlineData(typeof(spawn))]
+	[InlineData(typeof(spawnengleska))]
+	[InlineData(typeof(spawnpustinja))]
+	[InlineData(typeof(spawnstalingrad))]
+	[InlineData(typeof(spawnnormandi))]
+	[InlineData(typeof(spawnpac))]
+	public void AWarningTwoSecondsAfterTheFirstStillBlinksThreeTimes(Type type)
+	{
+		dynamic s = Mission(type);
+		Host.Run(4);
+		// Level 1 of spawnpustinja, spawnnormandi and spawnpac sends its second enemy now; for the
+		// others this stands in for one, as endless waves can come 2 s apart.
+		s.texvr = 1;
+		var blink = "";
+		for (int i = 0; i < 95; i++)
+		{
+			Host.Frame();
+			blink += Host.Drawn.Any(c => c.Texture == icons[1]) ? 1 : 0;
+		}
+		Assert.Matches("^1{14,16}0+1{14,16}0+1{14,16}0+$", blink);
+	}
+
+	[Theory]
+	[InlineData(typeof(spawnstalingrad), "nivo3", 11, 0, 10)]
+	[InlineData(typeof(spawnnormandi), "nivo4", 10, 1, 9)]
+	[InlineData(typeof(spawnnormandi), "nivo4", 14, 0, 12)]
+	[InlineData(typeof(spawnnormandi), "nivo4", 15, 0, 12)]
+	[InlineData(typeof(spawnpustinja), "nivo2", 1, 1, 15)]
+	[InlineData(typeof(spawnpustinja), "nivo2", 11, 0, 10)]
+	public void EachEnemyComesWithItsOwnIcon(Type type, string key, int level, int failures, float until)
+	{
+		Set(key, level);
+		Set("lako", failures);
+		Mission(type);
+		string spawned = "", shown = "";
+		var had = new int[15];
+		while (Time.time < until + 0.1f)
+		{
+			Host.Frame();
+			for (int j = 0; j < 15; j++)
+				if (Named("enemy" + j).Length > had[j])
+				{
+					had[j]++;
+					spawned += j;
+					shown += Array.FindIndex(icons, t => Host.Drawn.Any(c => c.Texture == t));
+				}
+		}
+		Assert.Equal(spawned, shown);
+		Assert.True(spawned.Length > 1);
+	}
+
+	[Theory]
 	[InlineData(typeof(spawnengleska), "nivo", 9, "pocetak", "pocetakeng16", "hsengm")]
 	[InlineData(typeof(spawnpustinja), "nivo2", 15, "pocetak1", "pocetakafr16", "hsafrm")]
 	[InlineData(typeof(spawnstalingrad), "nivo3", 15, "pocetak2", "pocetakstal16", "hsstam")]
