@@ -22,23 +22,14 @@ public class NewBehaviourScript105 : MonoBehaviour {
         var nep = GameObject.FindGameObjectsWithTag(this.nep);
         broj = nep.Length;
         if (meta.Length > 0) {
-            for (var b = 0; b < nep.Length; b++) {
-                // Indexes meta by the found count, so meta needs more entries than tagged objects
-                // can ever exist.
-                this.meta[nep.Length].active = false;
-                if (nep.Length == 0) {
-                    meta[0].active = false;
-                    meta[1].active = false;
-                    meta[2].active = false;
-                    meta[3].active = false;
-                    meta[4].active = false;
-                    meta[5].active = false;
-                    meta[6].active = false;
-                    meta[7].active = false;
-                    meta[8].active = false;
-                    meta[9].active = false;
-                }
+            // Hides every marker past the found count, so none stays on a target that is gone, and
+            // all go out when nothing is found.
+            for (var b = nep.Length; b < meta.Length; b++) {
+                this.meta[b].active = false;
+            }
 
+            // Targets past the last marker get none.
+            for (var b = 0; b < nep.Length && b < meta.Length; b++) {
                 meta[b].active = true;
                 meta[b].transform.LookAt(nep[b].transform);
             }

@@ -15,6 +15,7 @@ public class NewBehaviourScript18 : MonoBehaviour {
 	public float vis=-38;
 	public float vremk;
 	private int aa=0;
+	private int unisten=0;
 	public int slider;
 	public Texture tex;
 	public Transform brod;
@@ -69,7 +70,9 @@ public class NewBehaviourScript18 : MonoBehaviour {
 	 if(brod)brod.SendMessage("zivo",zivot);
 	  // Smoke appears at ostecenje; with the defaults, that is after 220 damage.
 	  if(zivot<=ostecenje)dim.active=true;
-	  if(zivot<=0){
+	  // unisten marks the kill, so hits during the vremk delay report it and spawn debris no more.
+	  if(zivot<=0 && unisten==0){
+	 unisten=1;
 	 player.SendMessage("brojac",poen);
 	GameObject.Find("spawn").SendMessage("pogodak",1);
 	// Score and spawn are notified before the vremk delay; removal and debris follow it.

@@ -29,6 +29,7 @@ public class avion : MonoBehaviour {
 	public GameObject spawn;
 	public float sambrz=50f;
 	private int sam;
+	private int pao;
 	public IEnumerator Start () {                             
     spawn=GameObject.Find("spawn");
 	Vector3 upos=transform.position;
@@ -97,10 +98,13 @@ public class avion : MonoBehaviour {
 	a=1;
 	StartCoroutine(gr());
 	}
-	// After the 20 s set in Start, coming within 200 units switches back to target pursuit.
+	// After the 20 s set in Start, coming within 200 units switches back to pursuit of cilj.
 	if ((targ.position - transform.position).magnitude<(200))
 	if (dd==1)
+	{
 	samolet=true;
+	targ=GameObject.Find(cilj).transform;
+	}
 	}
 	public IEnumerator gr () {
 	kk=0;
@@ -111,8 +115,10 @@ public class avion : MonoBehaviour {
 		zivot -= riba;
 		// Smoke shows from 18 health down, so with the default 10 it is on from the first hit.
 		if (zivot<=18) dim.active=true;
-		if (zivot<=0)
+		// pao marks the kill, so a second hit or a collision before the deferred Destroy reports none.
+		if (zivot<=0 && pao==0)
 		{
+		pao=1;
 		// Destroy takes effect at frame end, so the wreck and kill reports after it still run.
 		Destroy(gameObject);
 		Instantiate(raspad, transform.position, transform.rotation);
@@ -130,8 +136,9 @@ public class avion : MonoBehaviour {
 	okr=Random.Range(-40f, 40f);
 	}
 	public void OnCollisionEnter() {
-	if (colider == true)
+	if (colider == true && pao==0)
 		{ 
+			pao=1;
 			Destroy(gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);
 			spawn.SendMessage("pogodak", 1);

@@ -76,11 +76,8 @@ public class avionstuka : MonoBehaviour {
 			brz = Mathf.Lerp(brz, 50, Time.deltaTime*2);
 			transform.Translate(0, 0, brz*Time.deltaTime);
 			Quaternion c = Quaternion.LookRotation(targ.position-transform.position);
-			// Turning toward the target only starts within 28 units, so the dive otherwise keeps
-			// its current heading.
-			if ((targ.position-transform.position).magnitude<=28){
-				transform.rotation = Quaternion.Slerp(transform.rotation,c,3*Time.deltaTime*damping);
-			}
+			// As in avionstuka1, the dive turns toward the target at every distance.
+			transform.rotation = Quaternion.Slerp(transform.rotation,c,3*Time.deltaTime*damping);
 			// stu guards this block so the hit on the player and the explosion run once, only for
 			// the target named "cilj".
 			if (((((targ.position-transform.position).magnitude)<30) && cilj=="cilj") && stu==0){

@@ -45,12 +45,12 @@ public float  zivot = 100;
 	
 	IEnumerator udar (float am) {
 	GameObject[] ge = null;
-	// ge stays null when nothing is tagged "eko"; with eksploz at 0 the indexing below then fails.
+	// ge stays null when nothing is tagged "eko"; the effects need three "eko" objects to stand on.
 	if (GameObject.FindGameObjectWithTag("eko"))
 			 ge= GameObject.FindGameObjectsWithTag("eko");
 			vatra.active= true;
 		zivot-= am;
-		if (eksploz == 0)
+		if (eksploz == 0 && ge != null && ge.Length >= 3)
 		{
 	Instantiate(ekek,ge[0].transform.position,ekek.rotation);
 			yield return new WaitForSeconds(0.2f);

@@ -232,21 +232,28 @@ public class AimTests : World
 	}
 
 	[Fact]
-	public void Script105ShowsOneMarkerPerTargetHidesTheOneAfterAndLogsTooFewMarkers()
+	public void Script105ShowsOneMarkerPerTargetItHasMarkersForAndHidesTheRest()
 	{
 		var markers = Add<NewBehaviourScript105>("markers");
 		markers.meta = Enumerable.Range(0, 4).Select(i => Host.Create("marker")).ToArray();
 		foreach (var m in markers.meta) m.active = false;
-		var enemies = Enumerable.Range(0, 3).Select(i => Target(100 * i - 100, 500, "amerika")).ToArray();
+		var enemies = Enumerable.Range(0, 3).Select(i => Target(100 * i - 100, 500, "amerika")).ToList();
 		Host.Frame();
 		Assert.Equal(new[] { true, true, true, false }, markers.meta.Select(m => m.active));
 		Assert.True(Off(markers.meta[2].transform, enemies[2]) < 0.01f);
 		Object.Destroy(enemies[2]);
 		Host.Run(0.04f);
 		Assert.Equal(new[] { true, true, false, false }, markers.meta.Select(m => m.active));
-		Target(0, 900, "amerika");
-		Target(0, 1000, "amerika");
-		Host.Frame();
-		Assert.Contains(Host.Errors, e => e.StartsWith("NewBehaviourScript105: IndexOutOfRange"));
+		enemies.AddRange(new[] { Target(0, 800, "amerika"), Target(0, 900, "amerika"), Target(0, 1000, "amerika") });
+		Host.Run(0.04f);
+		Assert.Equal(5, markers.broj);
+		Assert.All(markers.meta, m => Assert.True(m.active));
+		foreach (var e in enemies.Skip(1)) Object.Destroy(e);
+		Host.Run(0.04f);
+		Assert.Equal(new[] { true, false, false, false }, markers.meta.Select(m => m.active));
+		Object.Destroy(enemies[0]);
+		Host.Run(0.04f);
+		Assert.All(markers.meta, m => Assert.False(m.active));
+		Assert.Empty(Host.Errors);
 	}
 }

@@ -96,6 +96,42 @@ public class AircraftTests : World
 	}
 
 	[Fact]
+	public void AvionBackFromWanderingHomesOnItsTargetAgainNotOnTheZeroObject()
+	{
+		var p = Plane<avion>(-300);
+		var zero = Host.Create("zero");
+		zero.tag = "zero";
+		zero.transform.position = new Vector3(0, 25, -300);
+		Host.Frame();
+		p.samolet = false;
+		p.dd = 1;
+		Host.Frame();
+		Assert.True(p.samolet);
+		Assert.Same(target, p.targ);
+		Host.Run(8);
+		Assert.Equal(new[] { "udar 20" }, player.heard);
+		Assert.True((Named("wreck1").Single().transform.position - target.position).magnitude < 30);
+	}
+
+	[Fact]
+	public void AvionKilledTwiceInOneFrameReportsOneKillAndLeavesOneWreck()
+	{
+		var p = Plane<avion>(-3000);
+		var q = Plane<avion>(-3000, 0, 100);
+		Host.Frame();
+		p.SendMessage("udar", 10);
+		p.SendMessage("udar", 10);
+		q.SendMessage("udar", 10);
+		q.SendMessage("OnCollisionEnter");
+		Host.Frame();
+		Assert.False(p || q);
+		Assert.Equal(2, Named("wreck").Length);
+		Assert.Empty(Named("wreck1"));
+		Assert.Equal(new[] { "brojac", "brojac" }, player.heard);
+		Assert.Equal(new[] { "pogodak 1", "pogodak 1" }, spawner.heard);
+	}
+
+	[Fact]
 	public void BomberDropsFourBombsOncePastZMinus100ThenHurtsThePlayer()
 	{
 		var p = Plane<aviondorni>(-50, 180);
@@ -170,6 +206,15 @@ public class AircraftTests : World
 		Assert.True(cam.gameObject.active);
 		Assert.Null(cam.parent);
 		Assert.True(p);
+	}
+
+	[Fact]
+	public void DiveBomberSpawnedOffCourseTurnsToItsTargetAndStrikes()
+	{
+		var p = Plane<avionstuka>(-300, 40);
+		Host.Run(8);
+		Assert.Equal(new[] { "udar 20" }, player.heard);
+		Assert.Equal(target.position - new Vector3(0, 60, 0), Named("wreck1").Single().transform.position);
 	}
 
 	[Fact]

@@ -101,6 +101,44 @@ public class EnemyTests : World
 	}
 
 	[Fact]
+	public void ShipHitAgainWhileItSinksScoresAndBreaksUpOnlyOnce()
+	{
+		Player(0);
+		Set("nivo", 9);
+		var spawn = Add<spawn>("spawn");
+		spawn.skin = Skin();
+		var ship = Ship();
+		Host.Frame();
+		ship.SendMessage("udar", 520);
+		Host.Run(0.2f);
+		ship.SendMessage("udar", 100);
+		Host.Run(1);
+		Assert.False(ship);
+		Assert.Equal(4, player.pogodak);
+		Assert.Equal(1, spawn.pogoda);
+		Assert.Single(Named("debris"));
+	}
+
+	[Fact]
+	public void PlayerShipHitWithFewerThanThreeEkoSpotsTakesTheDamageWithoutBlasts()
+	{
+		Player(0);
+		player.eksploz = 0;
+		player.ekek = Fx("blast");
+		player.SendMessage("udar", 10);
+		for (int i = 0; i < 2; i++) Host.Create("eko").tag = "eko";
+		player.SendMessage("udar", 10);
+		Host.Run(0.7f);
+		Assert.Equal(80, player.zivot);
+		Assert.Empty(Named("blast"));
+		Host.Create("eko").tag = "eko";
+		player.SendMessage("udar", 10);
+		Host.Run(0.7f);
+		Assert.Equal(3, Named("blast").Length);
+		Assert.Empty(Host.Errors);
+	}
+
+	[Fact]
 	public void ArmouredShipStopsAndSilencesItsGunOnTheFirstHit()
 	{
 		Player(5000);
