@@ -24,6 +24,8 @@ public class NewBehaviourScript28 : MonoBehaviour {
     /// a.
     /// </summary>
     public virtual void Update() {
+        // A paused frame (timeScale 0) passes no time, so it is left out of the average.
+        if (Time.deltaTime == 0) return;
         timeleft -= Time.deltaTime;
         // Scaling by Time.timeScale keeps the reading consistent when game time is slowed or
         // paused.

@@ -11,6 +11,7 @@ public class NewBehaviourScript50 : MonoBehaviour {
 	
 	public int a=0;
 	public int b=0;
+	private int b1=0;
 	public GUISkin skin;
 	
 	public void Start () {
@@ -18,11 +19,12 @@ public class NewBehaviourScript50 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Update starts a new coroutine every frame while the condition holds, so many copies of mitr
-	/// or tenk can run at once and overlap on the same transforms.
+	/// Update starts mitr or tenk once each time the button toggles b; b1 holds the b last seen.
 	/// </summary>
 	public void Update () {
 	
+		if(b==b1)return;
+		b1=b;
 		// When b is 1 only a==0 is checked; the else belongs to the b test, so tenk runs only when
 		// b is 0 and a is 1.
 		if(b==1){

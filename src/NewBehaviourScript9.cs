@@ -30,15 +30,13 @@ public class NewBehaviourScript9 : MonoBehaviour {
 		if(hit.transform.tag=="voda")
 		{
 			Destroy(this.gameObject);
-			// An all-zero quaternion is not a valid rotation; the spawned object may keep no
-			// usable orientation.
-			Instantiate (vodoskok , hit.point, new Quaternion(0,0,0,0));
+			Instantiate (vodoskok , hit.point, Quaternion.identity);
 		}
 		
 		else
 		{
 			Destroy(this.gameObject);
-			Instantiate (eksploz , hit.point, new Quaternion(0,0,0,0));
+			Instantiate (eksploz , hit.point, Quaternion.identity);
 		}
 		
 	}

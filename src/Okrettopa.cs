@@ -44,18 +44,6 @@ public class okrettopa : MonoBehaviour
 			dd = 1;
 		}
 
-		// When one axis is more than twice the other, the minor axis slows to a sixth; this takes
-		// effect next frame, as move is already computed.
-		if (Mathf.Abs(rotateJoystick.position.x) > Mathf.Abs(rotateJoystick.position.y) * 2)
-		{
-			rotationSpeed.y = rsy / 6;
-		}
-
-		if (2 * Mathf.Abs(rotateJoystick.position.x) < Mathf.Abs(rotateJoystick.position.y))
-		{
-			rotationSpeed.x = rsx / 6;
-		}
-
 		transform.Rotate(0, move.x, 0, Space.World);
 		if (avion == isOn)
 		{
@@ -111,6 +99,18 @@ public class okrettopa : MonoBehaviour
 
 			rotationSpeed.x = rsx;
 			rotationSpeed.y = rsy;
+		}
+
+		// When one axis is more than twice the other, the minor axis slows to a sixth; this takes
+		// effect next frame, as move is already computed, and after the speeds are reset above.
+		if (Mathf.Abs(rotateJoystick.position.x) > Mathf.Abs(rotateJoystick.position.y) * 2)
+		{
+			rotationSpeed.y = rsy / 6;
+		}
+
+		if (2 * Mathf.Abs(rotateJoystick.position.x) < Mathf.Abs(rotateJoystick.position.y))
+		{
+			rotationSpeed.x = rsx / 6;
 		}
 
 		// Any hit within 150, ignoring mask, with the stick pushed up triples vertical speed.

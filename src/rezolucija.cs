@@ -36,6 +36,8 @@ yield return new WaitForSeconds(5);
 }
 
 public void Update() {
+		// A paused frame (timeScale 0) passes no time, so it is left out of the average.
+		if (Time.deltaTime == 0) return;
 		timeleft -= Time.deltaTime;
 		// Summing timeScale/deltaTime and dividing by frames gives the average frame rate over
 		// each interval.
@@ -55,9 +57,8 @@ public void Update() {
 		b=6;
 				rezx1 = Mathf.FloorToInt(b*rezx/10);
 				rezy1 = Mathf.FloorToInt(b*rezy/10);
-					// Resolution changes only when 60 percent is below half the width minus 10,
-					// which never holds for b at 6.
-					if(rezx/2 - 10>rezx1)
+					// Resolution changes only while 60 percent stays above half the width minus 10.
+					if(rezx/2 - 10<rezx1)
 					Screen.SetResolution (rezx1, rezy1, true  );
 					
 			}
@@ -71,8 +72,8 @@ public void Update() {
 	skin.label.fontSize=Screen.height/10;
 	GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), tex);
 
-// Just after a reset frames is 0, so this average can read as NaN.
-GUI.Label(new Rect(Screen.width/2, Screen.height/3, Screen.width/3, Screen.height/7), (accum/frames).ToString("f2"));
+// Just after a reset frames is 0, and this average reads 0 until the next frame is counted.
+GUI.Label(new Rect(Screen.width/2, Screen.height/3, Screen.width/3, Screen.height/7), (accum/Mathf.Max(frames,1)).ToString("f2"));
 GUI.Label(new Rect(Screen.width/2, Screen.height/2, Screen.width/3, Screen.height/7), "fps  "+rezx1.ToString("f0"));
  }
 }

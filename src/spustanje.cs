@@ -23,7 +23,7 @@ public class spustanje : MonoBehaviour {
 			// it stays put and a stays 0.
 			float h=hit.point.y+5;
 			this.transform.position= new Vector3(this.transform.position.x,h,this.transform.position.z);
-			this.transform.localEulerAngles=hit.normal;
+			this.transform.rotation=Quaternion.FromToRotation(Vector3.up, hit.normal);
 			a=1;
 		}	
 	}

@@ -57,7 +57,7 @@ namespace UnityEngine
 	{
 		public float x, y, z, w;
 		public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
-		internal static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
 		public static Quaternion operator *(Quaternion a, Quaternion b)
 		{
@@ -122,6 +122,21 @@ namespace UnityEngine
 		{
 			float d = Math.Min(Math.Abs(Dot(a, b)), 1);
 			return d > 0.999999f ? 0 : (float)Math.Acos(d) * 2 * Mathf.Rad2Deg;
+		}
+
+		/// <summary>The shortest rotation that turns from into to.</summary>
+		public static Quaternion FromToRotation(Vector3 from, Vector3 to)
+		{
+			Vector3 a = from.normalized, b = to.normalized, c = Vector3.Cross(a, b);
+			float d = Vector3.Dot(a, b);
+			if (d < -0.999999f)
+			{
+				c = Vector3.Cross(new Vector3(1, 0, 0), a);
+				if (c.sqrMagnitude < 1e-6f) c = Vector3.Cross(new Vector3(0, 1, 0), a);
+				c = c.normalized;
+				return new Quaternion(c.x, c.y, c.z, 0);
+			}
+			return Normalize(new Quaternion(c.x, c.y, c.z, 1 + d));
 		}
 
 		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
@@ -220,6 +235,7 @@ namespace UnityEngine
 		internal const float Rad2Deg = (float)(180 / Math.PI);
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static int Abs(int i) { return Math.Abs(i); }
+		public static int Max(int a, int b) { return Math.Max(a, b); }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 		public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }

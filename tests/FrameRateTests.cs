@@ -10,7 +10,8 @@ public class FrameRateTests : World
 		var fps = Host.Create("fps", typeof(GUIText), typeof(rezolucija)).GetComponent<GUIText>();
 		Host.Run(0.5f, 0.03125f);
 		Assert.Equal("32.00   0", fps.text);
-		Assert.Contains("fps  614", Labels);
+		Assert.Equal(new[] { "0.00", "fps  614" }, Labels);
+		Assert.Equal(new[] { 614, 460 }, new[] { Screen.width, Screen.height });
 		Host.Run(4.4f);
 		Assert.Empty(Host.LoadedLevels);
 		Host.Run(0.2f);
@@ -49,5 +50,19 @@ public class FrameRateTests : World
 		Host.Run(0.25f, 0.0625f);
 		Host.Run(0.25f, 0.03125f);
 		Assert.Equal(new[] { "26.67" }, Labels);
+	}
+
+	[Fact]
+	public void APausedFrameLeavesTheRatesOf28AndRezolucijaAsTheyWere()
+	{
+		var meter = Add<NewBehaviourScript28>();
+		var fps = Host.Create("fps", typeof(GUIText), typeof(rezolucija)).GetComponent<GUIText>();
+		Host.Run(0.25f, 0.0625f);
+		Time.timeScale = 0;
+		Host.Frame();
+		Time.timeScale = 1;
+		Host.Run(0.25f, 0.0625f);
+		Assert.Equal("16.00", meter.a);
+		Assert.Equal("16.00   0", fps.text);
 	}
 }

@@ -182,6 +182,18 @@ public class MoverTests : World
 	}
 
 	[Fact]
+	public void DropStandsUprightOnASlope()
+	{
+		var ground = Host.Create("ground", typeof(BoxCollider));
+		ground.transform.eulerAngles = new Vector3(0, 0, 30);
+		((BoxCollider)ground.collider).size = new Vector3(100, 1, 100);
+		var drop = Make<spustanje>(new Vector3(0, 50, 0));
+		Host.Run(0.2f);
+		Assert.Equal(1, drop.a);
+		Assert.InRange(Vector3.Angle(drop.transform.rotation * Vector3.up, ground.transform.rotation * Vector3.up), 0, 0.1f);
+	}
+
+	[Fact]
 	public void TriggersLiftRigidbodiesButTheBulletAndAimTheBarrelOrResetIt()
 	{
 		var lift = Make<NewBehaviourScript43>(Vector3.zero, true);

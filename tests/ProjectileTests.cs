@@ -81,6 +81,8 @@ public class ProjectileTests : World
 		Assert.Empty(Named("torpedo"));
 		Near(-10, Assert.Single(Named("splash")).transform.position.y);
 		Near(14, Assert.Single(Named("boom")).transform.position.z);
+		Assert.Equal(Quaternion.identity, Named("splash")[0].transform.rotation);
+		Assert.Equal(Quaternion.identity, Named("boom")[0].transform.rotation);
 	}
 
 	[Fact]

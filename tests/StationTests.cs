@@ -346,6 +346,8 @@ public class StationTests : World
 		Host.Run(10);
 		Assert.True(Quaternion.Angle(view.mitraljez.localRotation, Quaternion.identity) < 0.1f);
 		Assert.True(Quaternion.Angle(view.mitraljez1.localRotation, Quaternion.identity) < 0.1f);
+		Assert.True(Quaternion.Angle(view.top.localRotation, Quaternion.identity) < 3);
+		Assert.True(Quaternion.Angle(view.camer.localRotation, Quaternion.identity) < 3);
 		Pick(0);
 		Host.Frame();
 		Assert.Equal("top", Host.Drawn.Single().Style);
