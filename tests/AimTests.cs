@@ -61,6 +61,16 @@ public class AimTests : World
 	}
 
 	[Fact]
+	public void StickPushedMostlySidewaysSlowsTheGunsPitchToASixth()
+	{
+		var gun = Add<okrettopa>("gun");
+		gun.rotateJoystick = Stick();
+		Press(190, 110);
+		Host.Run(0.1f);
+		Assert.Equal(new Vector2(50, 25 / 6f), gun.rotationSpeed);
+	}
+
+	[Fact]
 	public void Okrettopa1StopsOnTheTargetAndNextFrameEasesBackAndUndimsAll()
 	{
 		var stick = Stick();

@@ -175,7 +175,7 @@ public class StationTests : World
 		var spawn = Spawn();
 		var home = Home();
 		home.SendMessage("udar", 60);
-		Assert.StartsWith("brod1: NullReferenceException", Host.Errors.Single());
+		Assert.Empty(Host.Errors);
 		Assert.Equal(40, home.zivot);
 		Assert.True(home.vatra.active);
 		home.eksploz = 1;
@@ -187,7 +187,7 @@ public class StationTests : World
 		Assert.Equal(0.1f, Time.timeScale);
 		Assert.Equal(1, spawn.a);
 		Assert.Equal(1, Get("medalja"));
-		Assert.Single(Host.Errors);
+		Assert.Empty(Host.Errors);
 	}
 
 	static tenk Tank()
