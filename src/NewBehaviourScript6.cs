@@ -30,6 +30,7 @@ public GameObject spawn;
 	
 	public int bb=0;
 	public int cc=0;
+	private int pao=0;
 	
 	
 	public IEnumerator Start () {
@@ -133,8 +134,8 @@ public GameObject spawn;
 	}
 	
 	/// <summary>
-	/// Smoke shows from 18 health down; at 0 or less the wreck spawns and score, joystick reset and
-	/// spawn count messages are sent.
+	/// Smoke shows from 18 health down; on first reaching 0 or less the wreck spawns and score,
+	/// joystick reset and spawn count messages are sent.
 	/// </summary>
 	public void udar (int riba) {
 		
@@ -147,8 +148,9 @@ public GameObject spawn;
 		
 		}
 		
-		if(zivot<=0)
+		if(zivot<=0 && pao==0)
 		{
+		pao=1;
 		// Destroy is deferred to the end of the frame, so the lines below still use transform and
 		// spawn.
 		Destroy(this.gameObject);

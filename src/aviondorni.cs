@@ -30,6 +30,7 @@ public class aviondorni : MonoBehaviour {
 	public Transform cam;
 	public Transform bomba;
 	private int ddd;
+	private int pao;
 	public IEnumerator Start () {                             
 	spawn=GameObject.Find("spawn");
 	Vector3 upos=transform.position;
@@ -108,7 +109,10 @@ public class aviondorni : MonoBehaviour {
 	}
 	if ((targ.position - transform.position).magnitude<(200))
 	if (dd==1)
+	{
 	samolet=true;
+	targ=GameObject.Find(cilj).transform;
+	}
 	}
 	public IEnumerator gr () {
 	kk=0;
@@ -118,8 +122,9 @@ public class aviondorni : MonoBehaviour {
 	public void udar (int riba) {
 		zivot -= riba;
 		if (zivot<=18) dim.active=true;
-		if (zivot<=0)
+		if (zivot<=0 && pao==0)
 		{
+		pao=1;
 		Destroy(gameObject);
 		Instantiate(raspad, transform.position, transform.rotation);
 		player.SendMessage("brojac", 1);
@@ -137,8 +142,9 @@ public class aviondorni : MonoBehaviour {
 	/// Unlike avion, a collision here reports no kill to the player or spawn.
 	/// </summary>
 	public void OnCollisionEnter() {
-	if (colider == true)
+	if (colider == true && pao==0)
 		{ 
+			pao=1;
 			Destroy(gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);
 		}

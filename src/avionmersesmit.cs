@@ -33,6 +33,7 @@ public class avionmersesmit : MonoBehaviour {
 	public Transform dimi;
 	public float angle;
 	private int samo;
+	private int pao;
 	public IEnumerator Start () {
 	// In this scene planes fly at 1500 plus a random offset of −50 to 49.
 	if (Application.loadedLevelName=="stalingrad avion")                          		
@@ -136,8 +137,9 @@ public class avionmersesmit : MonoBehaviour {
 	public void udar (int riba) {
 		zivot -= riba;
 		if (zivot<=18) dim.active=true;
-		if (zivot<=0)
+		if (zivot<=0 && pao==0)
 		{
+		pao=1;
 		Destroy(gameObject);
 		Instantiate(raspad, transform.position, transform.rotation);
 		player.SendMessage("brojac", 1);
@@ -152,8 +154,9 @@ public class avionmersesmit : MonoBehaviour {
 	okr=Random.Range(-40f, 40f);
 	}
 	public void OnCollisionEnter() {
-	if (colider == true)
+	if (colider == true && pao==0)
 		{ 
+			pao=1;
 			Destroy(gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);
 			player.SendMessage("brojac", 1);

@@ -118,6 +118,7 @@ public class avionstuka : MonoBehaviour {
 		if ((targ.position-transform.position).magnitude>=200){
 			if ((dd==1)){
 				samolet = true;
+				targ = GameObject.Find(cilj).transform;
 			}
 		}
 	}
@@ -132,7 +133,8 @@ public class avionstuka : MonoBehaviour {
 		if (zivot<=(18)){
 			dim.active = true;
 		}
-		if (zivot<=0){
+		if (zivot<=0 && pao==0){
+			pao = 1;
 			// Destroy takes effect at the end of the frame, so the lines after it still run.
 			Destroy(this.gameObject);
 			Instantiate(raspad,transform.position, transform.rotation);
@@ -151,7 +153,8 @@ public class avionstuka : MonoBehaviour {
 	}
 	public  void OnCollisionEnter (){
 		bool g = true;
-		if (colider==g){
+		if (colider==g && pao==0){
+			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);
 			spawn.SendMessage("pogodak", 1);
@@ -161,5 +164,6 @@ public class avionstuka : MonoBehaviour {
 	public  void Main (){
 	}
 	private int sam = 0;
+	private int pao = 0;
 	private int stu = 0;
 }

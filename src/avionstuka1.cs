@@ -104,6 +104,7 @@ public class avionstuka1 : MonoBehaviour {
 		if ((targ.position-transform.position).magnitude>=200){
 			if ((dd==1)){
 				samolet = true;
+				targ = GameObject.Find(cilj).transform;
 			}
 		}
 	}
@@ -118,7 +119,8 @@ public class avionstuka1 : MonoBehaviour {
 		if (zivot<=(18)){
 			dim.active = true;
 		}
-		if (zivot<=0){
+		if (zivot<=0 && pao==0){
+			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad,transform.position, transform.rotation);
 			player.SendMessage("brojac", 1);
@@ -137,7 +139,8 @@ public class avionstuka1 : MonoBehaviour {
 	/// </summary>
 	public  void OnCollisionEnter (){
 		bool b = true;
-		if (colider==b){
+		if (colider==b && pao==0){
+			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);
 		}
@@ -145,4 +148,5 @@ public class avionstuka1 : MonoBehaviour {
 	public  void Main (){
 	}
 	private int sam = 0;
+	private int pao = 0;
 }

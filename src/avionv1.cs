@@ -110,6 +110,7 @@ public class avionv1 : MonoBehaviour {
 		if ((targ.position-transform.position).magnitude>=200){
 			if ((dd==1)){
 				samolet = true;
+				targ = GameObject.Find(cilj).transform;
 			}
 		}
 	}
@@ -125,7 +126,8 @@ public class avionv1 : MonoBehaviour {
 		if (zivot<=(18)){
 			dim.active = true;
 		}
-		if (zivot<=0){
+		if (zivot<=0 && pao==0){
+			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad,transform.position, transform.rotation);
 			player.SendMessage("brojac", 1);
@@ -142,7 +144,8 @@ public class avionv1 : MonoBehaviour {
 	}
 	public  void OnCollisionEnter (){
 		bool b = true;
-		if (colider==b){
+		if (colider==b && pao==0){
+			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);
 			spawn.SendMessage("pogodak", 1);
@@ -152,5 +155,6 @@ public class avionv1 : MonoBehaviour {
 	public  void Main (){
 	}
 	private int sam = 0;
+	private int pao = 0;
 	private int stu = 0;
 }

@@ -69,11 +69,9 @@ public class avionwulf : MonoBehaviour {
 			brz = Mathf.Lerp(brz, 50, Time.deltaTime*2);
 			transform.Translate(0, 0, brz*Time.deltaTime);
 			Quaternion c = Quaternion.LookRotation(targ.position-transform.position);
-			// Triggers at 58 and 60 units instead of 28 and 30, so this plane reacts from farther
-			// away.
-			if ((targ.position-transform.position).magnitude<=58){
-				transform.rotation = Quaternion.Slerp(transform.rotation,c,3*Time.deltaTime*damping);
-			}
+			// As in avionstuka, the dive turns toward the target at every distance; the strike below
+			// triggers at 60 units instead of 30, so this plane strikes from farther away.
+			transform.rotation = Quaternion.Slerp(transform.rotation,c,3*Time.deltaTime*damping);
 			// The strike fires only when cilj is "ciljvisoki", and stu limits it to once.
 			if (((((targ.position-transform.position).magnitude)<60) && cilj=="ciljvisoki") && stu==0){
 				player.SendMessage("udar", 20);
@@ -108,6 +106,7 @@ public class avionwulf : MonoBehaviour {
 		if ((targ.position-transform.position).magnitude>=200){
 			if ((dd==1)){
 				samolet = true;
+				targ = GameObject.Find(cilj).transform;
 			}
 		}
 	}
@@ -124,7 +123,8 @@ public class avionwulf : MonoBehaviour {
 		if (zivot<=(180)){
 			dim.active = true;
 		}
-		if (zivot<=0){
+		if (zivot<=0 && pao==0){
+			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad,transform.position, transform.rotation);
 			player.SendMessage("brojac", 1);
@@ -141,7 +141,8 @@ public class avionwulf : MonoBehaviour {
 	}
 	public  void OnCollisionEnter (){
 		bool b = true;
-		if (colider==b){
+		if (colider==b && pao==0){
+			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);
 			spawn.SendMessage("pogodak", 1);
@@ -151,5 +152,6 @@ public class avionwulf : MonoBehaviour {
 	public  void Main (){
 	}
 	private int sam = 0;
+	private int pao = 0;
 	private int stu = 0;
 }

@@ -17,6 +17,7 @@ public class AircraftTests : World
 
 	static readonly Type[] all = { typeof(avion), typeof(aviondorni), typeof(avionmersesmit), typeof(avionstuka),
 		typeof(avionstuka1), typeof(avionv1), typeof(avionwulf), typeof(NewBehaviourScript6) };
+	public static IEnumerable<object[]> Types => all.Select(t => new object[] { t });
 	Got player, spawner;
 	Joystick stick;
 	NewBehaviourScript23 ours;
@@ -113,11 +114,32 @@ public class AircraftTests : World
 		Assert.True((Named("wreck1").Single().transform.position - target.position).magnitude < 30);
 	}
 
-	[Fact]
-	public void AvionKilledTwiceInOneFrameReportsOneKillAndLeavesOneWreck()
+	[Theory]
+	[InlineData(typeof(aviondorni), -300)]
+	[InlineData(typeof(avionstuka), -1000)]
+	[InlineData(typeof(avionstuka1), -1000)]
+	[InlineData(typeof(avionv1), -1000)]
+	[InlineData(typeof(avionwulf), -1000)]
+	public void OtherPlanesBackFromWanderingHomeOnCiljAgain(Type type, float zeroZ)
 	{
-		var p = Plane<avion>(-3000);
-		var q = Plane<avion>(-3000, 0, 100);
+		var p = Plane(type, 0, -300);
+		var zero = Host.Create("zero");
+		zero.tag = "zero";
+		zero.transform.position = new Vector3(0, 25, zeroZ);
+		Host.Frame();
+		type.GetField("samolet").SetValue(p, false);
+		type.GetField("dd").SetValue(p, 1);
+		Host.Frame();
+		Assert.True(F<bool>(p, "samolet"));
+		Assert.Same(target, F<Transform>(p, "targ"));
+	}
+
+	[Theory]
+	[MemberData(nameof(Types))]
+	public void APlaneKilledTwiceInOneFrameReportsOneKillAndLeavesOneWreck(Type type)
+	{
+		var p = Plane(type, 0, -3000);
+		var q = Plane(type, 100, -3000);
 		Host.Frame();
 		p.SendMessage("udar", 10);
 		p.SendMessage("udar", 10);
@@ -208,13 +230,17 @@ public class AircraftTests : World
 		Assert.True(p);
 	}
 
-	[Fact]
-	public void DiveBomberSpawnedOffCourseTurnsToItsTargetAndStrikes()
+	[Theory]
+	[InlineData(typeof(avionstuka), "cilj")]
+	[InlineData(typeof(avionwulf), "ciljvisoki")]
+	public void DiveBomberSpawnedOffCourseTurnsToItsTargetAndStrikes(Type type, string cilj)
 	{
-		var p = Plane<avionstuka>(-300, 40);
+		var aim = GameObject.Find(cilj).transform;
+		var p = Plane(type, aim.position.x, -300, 40);
+		type.GetField("cilj").SetValue(p, cilj);
 		Host.Run(8);
 		Assert.Equal(new[] { "udar 20" }, player.heard);
-		Assert.Equal(target.position - new Vector3(0, 60, 0), Named("wreck1").Single().transform.position);
+		Assert.Equal(aim.position - new Vector3(0, 60, 0), Named("wreck1").Single().transform.position);
 	}
 
 	[Fact]
