@@ -73,7 +73,7 @@ public class EnemyTests : World
 	}
 
 	[Fact]
-	public void ShipAdvancesReportsItsHealthSmokesAndAtZeroScoresAndSinksIntoDebris()
+	public void ShipAdvancesReportsItsHealthSmokesAndAtZeroScoresOnceAndSinksIntoDebris()
 	{
 		Player(0);
 		Set("nivo", 9);
@@ -89,6 +89,7 @@ public class EnemyTests : World
 		Assert.Equal(220, ship.GetComponent<NewBehaviourScript52>().zivot);
 		Assert.True(ship.dim.active);
 		ship.SendMessage("udar", 220);
+		ship.SendMessage("udar", 100);
 		Assert.Equal(4, player.pogodak);
 		Assert.Equal(1, spawn.pogoda);
 		ship.brz = 0;
@@ -98,25 +99,6 @@ public class EnemyTests : World
 		Host.Run(0.2f);
 		Assert.False(ship);
 		Assert.True(Named("debris").Single().transform.position == at);
-	}
-
-	[Fact]
-	public void ShipHitAgainWhileItSinksScoresAndBreaksUpOnlyOnce()
-	{
-		Player(0);
-		Set("nivo", 9);
-		var spawn = Add<spawn>("spawn");
-		spawn.skin = Skin();
-		var ship = Ship();
-		Host.Frame();
-		ship.SendMessage("udar", 520);
-		Host.Run(0.2f);
-		ship.SendMessage("udar", 100);
-		Host.Run(1);
-		Assert.False(ship);
-		Assert.Equal(4, player.pogodak);
-		Assert.Equal(1, spawn.pogoda);
-		Assert.Single(Named("debris"));
 	}
 
 	[Fact]
