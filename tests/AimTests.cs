@@ -1,4 +1,4 @@
-// J16: aiming and flight controls (okrettopa, okrettopa1, okrettopa2, okret, okret1, avionnisan,
+// Aiming and flight controls (okrettopa, okrettopa1, okrettopa2, okret, okret1, avionnisan,
 // NewBehaviourScript51, NewBehaviourScript105, Joystick).
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// J13: enemy aircraft (avion, aviondorni, avionmersesmit, avionstuka, avionstuka1, avionv1, avionwulf, NewBehaviourScript6).
+// Enemy aircraft (avion, aviondorni, avionmersesmit, avionstuka, avionstuka1, avionv1, avionwulf, NewBehaviourScript6).
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// J10: the briefings (kucanje, kucanje1..4, kucanjesurv, NewBehaviourScript59).
+// The briefings (kucanje, kucanje1..4, kucanjesurv, NewBehaviourScript59).
 using System;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// J18: effects and timers (AutoDestroy, FadeLight, NewBehaviourScript, 3, 4, 8, 17, 25, 31, 33, 38, 46, 47, 49, 56, 61, pojavljivanje, poskok, povecanje2).
+// Effects and timers (AutoDestroy, FadeLight, NewBehaviourScript, 3, 4, 8, 17, 25, 31, 33, 38, 46, 47, 49, 56, 61, pojavljivanje, poskok, povecanje2).
 using UnityEngine;
 using Xunit;
 

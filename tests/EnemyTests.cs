@@ -1,4 +1,4 @@
-// J14: enemy guns, ships and tanks (neprijatelj, neprijateljtenk, NewBehaviourScript18, 52, 15, brodpucanje, 57, 12).
+// Enemy guns, ships and tanks (neprijatelj, neprijateljtenk, NewBehaviourScript18, 52, 15, brodpucanje, 57, 12).
 using System;
 using System.Linq;
 using UnityEngine;

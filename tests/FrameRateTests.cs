@@ -1,4 +1,4 @@
-// J9: the frame-rate screens (rezolucija, f, NewBehaviourScript28).
+// The frame-rate screens (rezolucija, f, NewBehaviourScript28).
 using UnityEngine;
 using Xunit;
 

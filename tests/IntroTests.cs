@@ -1,4 +1,4 @@
-// J2: the Britain story intro (NewBehaviourScript45).
+// The Britain story intro (NewBehaviourScript45).
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;

@@ -1,4 +1,4 @@
-// J20: the letter-tracing lessons (arapski1, arapski, arapcist, slovo, NewBehaviourScript30, 58, 29).
+// The letter-tracing lessons (arapski1, arapski, arapcist, slovo, NewBehaviourScript30, 58, 29).
 using System.Linq;
 using UnityEngine;
 using Xunit;

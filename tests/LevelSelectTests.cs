@@ -1,4 +1,4 @@
-// J3: the region level selects (pocetak, pocetak1, pocetak2, pocetak3, pocetak4).
+// The region level selects (pocetak, pocetak1, pocetak2, pocetak3, pocetak4).
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// J1: the region map (NewBehaviourScript40).
+// The region map (NewBehaviourScript40).
 using System.Linq;
 using UnityEngine;
 using Xunit;

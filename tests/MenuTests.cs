@@ -1,4 +1,4 @@
-// J5: the letter-game menu and the back button (NewBehaviourScript32, NewBehaviourScript54).
+// The letter-game menu and the back button (NewBehaviourScript32, NewBehaviourScript54).
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// J19: followers and movers (SmoothFollow1, NewBehaviourScript14, 16, 19, 27, 34, 41, 43, 44, 55, obilazak, spustanje).
+// Followers and movers (SmoothFollow1, NewBehaviourScript14, 16, 19, 27, 34, 41, 43, 44, 55, obilazak, spustanje).
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// J6: the purchase offers (kupiafr, kupinor, kupipac, kupirus); no billing: nothing is bought.
+// The purchase offers (kupiafr, kupinor, kupipac, kupirus); no billing: nothing is bought.
 using System;
 using System.Collections.Generic;
 using UnityEngine;

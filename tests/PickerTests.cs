@@ -1,4 +1,4 @@
-// J8: the control picker (biranjeokr) between tilt (okret1) and touch (okrettopa).
+// The control picker (biranjeokr) between tilt (okret1) and touch (okrettopa).
 using UnityEngine;
 using Xunit;
 

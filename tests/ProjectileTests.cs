@@ -1,4 +1,4 @@
-// J17: projectiles (NewBehaviourScript1, 2, 9, 20, 21, 22, 26, Misa).
+// Projectiles (NewBehaviourScript1, 2, 9, 20, 21, 22, 26, Misa).
 using UnityEngine;
 using Xunit;
 

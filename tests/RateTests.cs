@@ -1,4 +1,4 @@
-// J7: the rate prompt (rate), after a download from tests/Web.cs's local server.
+// The rate prompt (rate), after a download from tests/Web.cs's local server.
 using System.Threading;
 using UnityEngine;
 using Xunit;

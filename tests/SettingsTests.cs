@@ -1,4 +1,4 @@
-// J11: settings and small scripts (NewBehaviourScript10, 60, 7, 24, 42, 11, quit, window, JSUseExample).
+// Settings and small scripts (NewBehaviourScript10, 60, 7, 24, 42, 11, quit, window, JSUseExample).
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// J15: player stations (top, top1, toptenk, brod, brod1, tenk, brodokr, NewBehaviourScript23, 50).
+// Player stations (top, top1, toptenk, brod, brod1, tenk, brodokr, NewBehaviourScript23, 50).
 using System;
 using System.Linq;
 using UnityEngine;

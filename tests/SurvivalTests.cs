@@ -1,4 +1,4 @@
-// J4: the survival score screens (pocetakafr16, pocetakeng16, pocetaknorm16, pocetakpaci16, pocetakstal16).
+// The survival score screens (pocetakafr16, pocetakeng16, pocetaknorm16, pocetakpaci16, pocetakstal16).
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// J12: mission waves (spawn, spawnengleska, spawnpustinja, spawnstalingrad, spawnnormandi, spawnpac).
+// Mission waves (spawn, spawnengleska, spawnpustinja, spawnstalingrad, spawnnormandi, spawnpac).
 using System;
 using System.Linq;
 using UnityEngine;
