@@ -4,8 +4,6 @@ using System.Collections;
 public class NewBehaviourScript29 : MonoBehaviour {
 	public float brz=5;
 	// Use this for initialization
-	public NewBehaviourScript29 () {
-	}
 	public void Start () {
 	
 	}

@@ -3,8 +3,6 @@ using UnityEngine;
 public class NewBehaviourScript30 : MonoBehaviour {
 public Transform part;
 	// Use this for initialization
-	public NewBehaviourScript30 () {
-	}
 	public void Start () {
 		// Removes itself when another "linija" object lies within 0.03 units.
 		GameObject[] lbl=GameObject.FindGameObjectsWithTag("linija");

@@ -169,6 +169,4 @@ public class arapski1 : MonoBehaviour {
 	dugme=0;
 	
 	}
-	public void Main () {
-	}
 }
