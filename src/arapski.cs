@@ -52,10 +52,10 @@ public class arapski : MonoBehaviour {
 	
 	void Update () {
 		
-		Ray ray1 = Camera.main.ScreenPointToRay(Input.mousePosition);
-		RaycastHit hittt = new RaycastHit() ;
-	if (Physics.Raycast (ray1, out hittt, 100 ) &&  (Input.GetMouseButton(0)) &&  (hittt.transform.tag == "sveska" )) {
-			Instantiate(linija,hittt.point,linija.rotation);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		RaycastHit hit = new RaycastHit() ;
+	if (Physics.Raycast (ray, out hit, 100 ) &&  (Input.GetMouseButton(0)) &&  (hit.transform.tag == "sveska" )) {
+			Instantiate(linija,hit.point,linija.rotation);
 			
 		}	
 		if (zsa==1)
@@ -75,24 +75,20 @@ public class arapski : MonoBehaviour {
 				if (i.transform.position.x>xmax) xmax=i.transform.position.x;
 				// Here centar gets the full box size and its lower-left corner, not the mean, and
 				// is rewritten after each dot so the last one decides.
-				float dexx=  xmax-xmin;
-				Vector3 csk=centar.localScale;
-				csk.x=dexx;
-				centar.localScale=csk;
+				Vector3 scale=centar.localScale;
+				scale.x=xmax-xmin;
+				centar.localScale=scale;
 				if (i.transform.position.y<ymin) ymin=i.transform.position.y;
 				if (i.transform.position.y>ymax) ymax=i.transform.position.y;
-				float deyy=  ymax-ymin;
-				csk=centar.localScale;
-				csk.y=deyy;
-				centar.localScale=csk;
+				scale=centar.localScale;
+				scale.y=ymax-ymin;
+				centar.localScale=scale;
 				yyy=ymax-ymin; 
-				float ppx=xmin;
 				Vector3 cpoz=centar.position;
-				cpoz.x=ppx;
+				cpoz.x=xmin;
 				centar.position=cpoz;
-				float ppy=ymin;
 				cpoz=centar.position;
-				cpoz.y=ppy;
+				cpoz.y=ymin;
 				centar.position=cpoz;
 				
 				}
@@ -282,12 +278,12 @@ public class arapski : MonoBehaviour {
 		Vector3 cpoz=centar.position;
 		cpoz.x=15;
 		centar.position=cpoz;
-		Vector3 csk=centar.localScale;
-		csk.x=1;
-		centar.localScale=csk;
-		csk=centar.localScale;
-		csk.y=1;
-		centar.localScale=csk;
+		Vector3 scale=centar.localScale;
+		scale.x=1;
+		centar.localScale=scale;
+		scale=centar.localScale;
+		scale.y=1;
+		centar.localScale=scale;
 	}
  
  
