@@ -44,10 +44,10 @@ public class arapcist : MonoBehaviour {
 	
 	void Update () {
 		
-		Ray ray1 = Camera.main.ScreenPointToRay(Input.mousePosition);
-		RaycastHit hittt = new RaycastHit() ;
-	if (Physics.Raycast (ray1, out hittt, 100 ) &&  (Input.GetMouseButton(0)) &&  (hittt.transform.tag == "sveska" )) {
-			Instantiate(linija,hittt.point,linija.rotation);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		RaycastHit hit = new RaycastHit() ;
+	if (Physics.Raycast (ray, out hit, 100 ) &&  (Input.GetMouseButton(0)) &&  (hit.transform.tag == "sveska" )) {
+			Instantiate(linija,hit.point,linija.rotation);
 			
 			
 		}	
@@ -72,13 +72,11 @@ public class arapcist : MonoBehaviour {
 				}
 			// With no "linija" objects lin.Length is 0, so these divisions give NaN and move
 			// centar to NaN.
-			float ppx=pozx/lin.Length;
-			float ppy=pozy/lin.Length;
 			Vector3 cpoz=centar.position;
-			cpoz.x=ppx;
+			cpoz.x=pozx/lin.Length;
 			centar.position=cpoz;
 			cpoz=centar.position;
-			cpoz.y=ppy;
+			cpoz.y=pozy/lin.Length;
 			centar.position=cpoz;
 			foreach(GameObject i in lin)
 				{
@@ -86,16 +84,14 @@ public class arapcist : MonoBehaviour {
 				if (i.transform.position.x>xmax) xmax=i.transform.position.x;
 				// The scale is rewritten on every pass, so only the value after the last dot
 				// matters.
-				float dexx= (xmax-xmin)*0.068f;
-				Vector3 csk=centar.localScale;
-				csk.x=dexx;
-				centar.localScale=csk;
+				Vector3 scale=centar.localScale;
+				scale.x=(xmax-xmin)*0.068f;
+				centar.localScale=scale;
 				if (i.transform.position.y<ymin) ymin=i.transform.position.y;
 				if (i.transform.position.y>ymax) ymax=i.transform.position.y;
-				float deyy= (ymax-ymin)*0.07f;
-				csk=centar.localScale;
-				csk.y=deyy;
-				centar.localScale=csk;
+				scale=centar.localScale;
+				scale.y=(ymax-ymin)*0.07f;
+				centar.localScale=scale;
 				yyy=ymax-ymin;
 				}
 			
