@@ -31,13 +31,11 @@ public class slovo : MonoBehaviour {
                         // then moved to the current pixel, so each clone lands one dark pixel
                         // behind.
                         Instantiate(lopta);
-                      int pos1x=i;
                             Vector3 g = lopta.position;
-                            g.x = pos1x;
+                            g.x = i;
                             lopta.position = g;
-                            int pos1y=j;
                             Vector3 g1 = lopta.position;
-                            g1.y = pos1y;
+                            g1.y = j;
                             lopta.position = g1;
                         }
                     } 
