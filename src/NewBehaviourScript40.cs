@@ -82,57 +82,30 @@ public class NewBehaviourScript40 : UnityEngine.MonoBehaviour {	public Transform
 		for(var c= 0;c < tacke.Length;c += 1) {
 			if (a == 0) {
 			
-				float lerp_target4;
-				float lerp_target3;
-				float Mathf_target2;
 				// Moves the scale four times deltaTime of the way toward 0.01 each step, shrinking
 				// the marker.
-				Mathf_target2 = 4 * Time.deltaTime;
-				lerp_target3 = tacke[tack].localScale.x;
-				lerp_target4 = Mathf.Lerp(lerp_target3, 0.01f, Mathf_target2);
-				var kk = lerp_target4;
-				Vector3 Vector3_target2;
-				Vector3_target2 = tacke[tack].localScale;
-				Vector3_target2.x = kk;
-				tacke[tack].localScale = Vector3_target2;
-				float lerp_target6;
-				float lerp_target5;
-				float Mathf_target3;
-				Mathf_target3 = 4 * Time.deltaTime;
-				lerp_target5 = tacke[tack].localScale.y;
-				lerp_target6 = Mathf.Lerp(lerp_target5, 0.01f, Mathf_target3);
-				var ko = lerp_target6;
-				Vector3 Vector3_target3;
-				Vector3_target3 = tacke[tack].localScale;
-				Vector3_target3.y = ko;
-				tacke[tack].localScale = Vector3_target3;
-				float lerp_target8;
-				float lerp_target7;
-				float Mathf_target4;
-				Mathf_target4 = 4 * Time.deltaTime;
-				lerp_target7 = tacke[tack].localScale.z;
-				lerp_target8 = Mathf.Lerp(lerp_target7, 0.01f, Mathf_target4);
-				var sl = lerp_target8;
-				Vector3 Vector3_target4;
-				Vector3_target4 = tacke[tack].localScale;
-				Vector3_target4.z = sl;
-				tacke[tack].localScale = Vector3_target4;
-				var ud = 1;
-				Color Color_target2;
-				Color_target2 = tacke[tack].renderer.material.color;
+				var kk = Mathf.Lerp(tacke[tack].localScale.x, 0.01f, 4 * Time.deltaTime);
+				Vector3 scale = tacke[tack].localScale;
+				scale.x = kk;
+				tacke[tack].localScale = scale;
+				var ko = Mathf.Lerp(tacke[tack].localScale.y, 0.01f, 4 * Time.deltaTime);
+				scale = tacke[tack].localScale;
+				scale.y = ko;
+				tacke[tack].localScale = scale;
+				var sl = Mathf.Lerp(tacke[tack].localScale.z, 0.01f, 4 * Time.deltaTime);
+				scale = tacke[tack].localScale;
+				scale.z = sl;
+				tacke[tack].localScale = scale;
 				// The current marker is tinted pure red with red emission while it shrinks.
-				Color_target2.r = ud;
-				tacke[tack].renderer.material.color = Color_target2;
-				var yy = 0;
-				Color Color_target3;
-				Color_target3 = tacke[tack].renderer.material.color;
-				Color_target3.g = yy;
-				tacke[tack].renderer.material.color = Color_target3;
-				var zz = 0;
-				Color Color_target4;
-				Color_target4 = tacke[tack].renderer.material.color;
-				Color_target4.b = zz;
-				tacke[tack].renderer.material.color = Color_target4;
+				Color color = tacke[tack].renderer.material.color;
+				color.r = 1;
+				tacke[tack].renderer.material.color = color;
+				color = tacke[tack].renderer.material.color;
+				color.g = 0;
+				tacke[tack].renderer.material.color = color;
+				color = tacke[tack].renderer.material.color;
+				color.b = 0;
+				tacke[tack].renderer.material.color = color;
 				tacke[tack].renderer.material.SetColor("_Emission", Color.red);
 				// Started every frame while a is 0, so many dg coroutines overlap and a flips on
 				// the earliest timer.
@@ -140,60 +113,33 @@ public class NewBehaviourScript40 : UnityEngine.MonoBehaviour {	public Transform
 			}
 				
 			if (a == 1) {
-				float lerp_target10;
-				float lerp_target9;
-				float Mathf_target5;
-				Mathf_target5 = 4 * Time.deltaTime;
-				lerp_target9 = tacke[tack].localScale.x;
-				lerp_target10 = Mathf.Lerp(lerp_target9, 0.2f, Mathf_target5);
-				var awx = lerp_target10;
-				Vector3 Vector3_target5;
-				Vector3_target5 = tacke[tack].localScale;
-				Vector3_target5.x = awx;
-				tacke[tack].localScale = Vector3_target5;
-				float lerp_target12;
-				float lerp_target11;
-				float Mathf_target6;
-				Mathf_target6 = 4 * Time.deltaTime;
-				lerp_target11 = tacke[tack].localScale.y;
-				lerp_target12 = Mathf.Lerp(lerp_target11, 0.2f, Mathf_target6);
-				var axa = lerp_target12;
-				Vector3 Vector3_target6;
-				Vector3_target6 = tacke[tack].localScale;
-				Vector3_target6.y = axa;
-				tacke[tack].localScale = Vector3_target6;
-				float lerp_target14;
-				float lerp_target13;
-				float Mathf_target7;
-				Mathf_target7 = 4 * Time.deltaTime;
-				lerp_target13 = tacke[tack].localScale.z;
-				lerp_target14 = Mathf.Lerp(lerp_target13, 0.2f, Mathf_target7);
-				var axd = lerp_target14;
-				Vector3 Vector3_target7;
-				Vector3_target7 = tacke[tack].localScale;
-				Vector3_target7.z = axd;
-				tacke[tack].localScale = Vector3_target7;
+				var awx = Mathf.Lerp(tacke[tack].localScale.x, 0.2f, 4 * Time.deltaTime);
+				Vector3 scale = tacke[tack].localScale;
+				scale.x = awx;
+				tacke[tack].localScale = scale;
+				var axa = Mathf.Lerp(tacke[tack].localScale.y, 0.2f, 4 * Time.deltaTime);
+				scale = tacke[tack].localScale;
+				scale.y = axa;
+				tacke[tack].localScale = scale;
+				var axd = Mathf.Lerp(tacke[tack].localScale.z, 0.2f, 4 * Time.deltaTime);
+				scale = tacke[tack].localScale;
+				scale.z = axd;
+				tacke[tack].localScale = scale;
 				StartCoroutine("dg");
 			}
 				
 			// Markers below regija count as unlocked and show green; the current marker keeps its
 			// pulse colours.
 			if (c != tack && c < regija) {
-				var ek = 0;
-				Color Color_target5;
-				Color_target5 = tacke[c].renderer.material.color;
-				Color_target5.r = ek;
-				tacke[c].renderer.material.color = Color_target5;
-				var greenValue = 1;
-				Color Color_target6;
-				Color_target6 = tacke[c].renderer.material.color;
-				Color_target6.g = greenValue;
-				tacke[c].renderer.material.color = Color_target6;
-				var blueValue = 0;
-				Color Color_target7;
-				Color_target7 = tacke[c].renderer.material.color;
-				Color_target7.b = blueValue;
-				tacke[c].renderer.material.color = Color_target7;
+				Color color = tacke[c].renderer.material.color;
+				color.r = 0;
+				tacke[c].renderer.material.color = color;
+				color = tacke[c].renderer.material.color;
+				color.g = 1;
+				tacke[c].renderer.material.color = color;
+				color = tacke[c].renderer.material.color;
+				color.b = 0;
+				tacke[c].renderer.material.color = color;
 				tacke[c].renderer.material.SetColor("_Emission", Color.green);
 			}
 				
