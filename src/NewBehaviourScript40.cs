@@ -61,7 +61,7 @@ public class NewBehaviourScript40 : UnityEngine.MonoBehaviour {	public Transform
 		yield return new WaitForSeconds(1);
 		us = 1;
 		// If the download fails, tex stays null and bb keeps the material's existing texture.
-		var url = (Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("http://velvatia.com/mladezi/", "ww2"), ".jpg"));
+		var url = "http://velvatia.com/mladezi/" + "ww2" + ".jpg";
 		var www = new UnityEngine.WWW(url);
 		yield return www;
 		if (string.IsNullOrEmpty(www.error)) {

@@ -40,7 +40,7 @@ public class NewBehaviourScript45 : UnityEngine.MonoBehaviour {	public Transform
 		duz = prica.Length;
 		yield return new WaitForSeconds(1);
 		us = 1;
-		var url = (Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("http://velvatia.com/mladezi/", "ww2"), ".jpg"));
+		var url = "http://velvatia.com/mladezi/" + "ww2" + ".jpg";
 		var www = new UnityEngine.WWW(url);
 		yield return www;
 		if (string.IsNullOrEmpty(www.error)) {

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -157,7 +156,7 @@ public class pocetak2 : MonoBehaviour
 
             // Levels above 15 show no label.
             if (niv < 16)
-                GUI.Label(new Rect(Screen.width / 4, Screen.height / 8, Screen.width / 2, Screen.height / 2), RuntimeServices.op_Addition("Level ", PlayerPrefs.GetInt("nivo3").ToString("f0")));
+                GUI.Label(new Rect(Screen.width / 4, Screen.height / 8, Screen.width / 2, Screen.height / 2), "Level " + PlayerPrefs.GetInt("nivo3").ToString("f0"));
         }
     }
 
