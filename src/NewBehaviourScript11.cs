@@ -7,8 +7,6 @@ public class NewBehaviourScript11 : MonoBehaviour {
 	public int num = 0;
 	public int n=0;
 	public string gg;
-	public NewBehaviourScript11 () {
-	}
 	public void Awake () {
 		// Kept across scene loads.
 		DontDestroyOnLoad(transform.gameObject);

@@ -4,8 +4,6 @@ public class NewBehaviourScript24 : MonoBehaviour {
 
 	
 	public Texture tex;
-public NewBehaviourScript24 () {
-}
 
 public void Awake () {
 	

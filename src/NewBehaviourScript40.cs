@@ -37,10 +37,6 @@ public class NewBehaviourScript40 : UnityEngine.MonoBehaviour {	public Transform
 	public Texture katano;
 	public int gogo;
 	
-	public NewBehaviourScript40()
-	{
-	}
-	
 	public virtual IEnumerator Start () {
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		PlayerPrefs.SetInt("rate", 1);
@@ -310,8 +306,5 @@ public class NewBehaviourScript40 : UnityEngine.MonoBehaviour {	public Transform
 	public virtual IEnumerator mo () {
 		yield return new WaitForSeconds(1);
 		loc = 0;
-	}
-	
-	public virtual void Main () {
 	}
 }

@@ -20,10 +20,6 @@ public class NewBehaviourScript45 : UnityEngine.MonoBehaviour {	public Transform
 	public int duz;
 	public Texture2D tex;
 	
-	public NewBehaviourScript45()
-	{
-	}
-	
 	public virtual IEnumerator Start () {
 		if (PlayerPrefs.GetInt("uspeh") == 0) PlayerPrefs.SetInt("uspeh", 1);
 		uspeh = PlayerPrefs.GetInt("uspeh");
@@ -131,8 +127,5 @@ public class NewBehaviourScript45 : UnityEngine.MonoBehaviour {	public Transform
 		if (GUI.Button(new Rect(4 * Screen.width / 9, 6 * Screen.height / 9, Screen.width / 6, Screen.width / 6), "rate")) {
 			Application.OpenURL("https://play.google.com/store/apps/details?id=com.bellebex.ww2");
 		}
-	}
-	
-	public virtual void Main () {
 	}
 }

@@ -1101,8 +1101,4 @@ public class spawnpustinja : MonoBehaviour
         texvr = 2;
         ran1 = ran;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -988,7 +988,4 @@ public class spawnstalingrad : MonoBehaviour
 		texvr = 5;
 		ran1 = ran;
 	}
-	public virtual void Main()
-	{
-	}
 }
