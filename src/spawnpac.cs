@@ -539,7 +539,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(2f + (float)(2 * olaks));
+		yield return new WaitForSeconds(2f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -549,7 +549,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(4f + (float)(2 * olaks));
+		yield return new WaitForSeconds(4f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -564,7 +564,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 0;
@@ -585,7 +585,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -595,7 +595,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(3f + (float)(2 * olaks));
+		yield return new WaitForSeconds(3f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -610,7 +610,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(5f + (float)(2 * olaks));
+		yield return new WaitForSeconds(5f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -631,7 +631,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(5f + (float)(2 * olaks));
+		yield return new WaitForSeconds(5f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[2], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 2;
@@ -641,12 +641,12 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(5f + (float)(2 * olaks));
+		yield return new WaitForSeconds(5f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -656,7 +656,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(3f + (float)(2 * olaks));
+		yield return new WaitForSeconds(3f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -692,7 +692,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(6f + (float)(2 * olaks));
+		yield return new WaitForSeconds(6f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 5;
@@ -702,12 +702,12 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 5;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -728,7 +728,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(6f + (float)(2 * olaks));
+		yield return new WaitForSeconds(6f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 0;
@@ -738,7 +738,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 5;
 
-		yield return new WaitForSeconds(9f + (float)(2 * olaks));
+		yield return new WaitForSeconds(9f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 5;
@@ -748,7 +748,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 2;
 
-		yield return new WaitForSeconds(4f + (float)(2 * olaks));
+		yield return new WaitForSeconds(4f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 0;
 
@@ -767,12 +767,12 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 5;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(6f + (float)(2 * olaks));
+		yield return new WaitForSeconds(6f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 0;
@@ -803,12 +803,12 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 3;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[3], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 3;
 
-		yield return new WaitForSeconds(5f + (float)(2 * olaks));
+		yield return new WaitForSeconds(5f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[3], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 3;
@@ -818,7 +818,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 3;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[3], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 3;
 		ran1 = ran;
@@ -844,7 +844,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(5f + (float)(2 * olaks));
+		yield return new WaitForSeconds(5f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[4], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 4;
@@ -854,12 +854,12 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(3f + (float)(2 * olaks));
+		yield return new WaitForSeconds(3f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -869,7 +869,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 5;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 5;
@@ -879,12 +879,12 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 5;
 
-		yield return new WaitForSeconds(6f + (float)(2 * olaks));
+		yield return new WaitForSeconds(6f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 5;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -909,7 +909,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -919,16 +919,16 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 0;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[0], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 0;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -954,7 +954,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 5;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -964,7 +964,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 5;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[3], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 3;
@@ -974,7 +974,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 5;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -984,7 +984,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 3;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 5;
@@ -1006,7 +1006,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 2;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -1021,7 +1021,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 1;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[2], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 2;
@@ -1031,12 +1031,12 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 6;
 
-		yield return new WaitForSeconds(3f + (float)(2 * olaks));
+		yield return new WaitForSeconds(3f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[6], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 6;
 
-		yield return new WaitForSeconds(9f + (float)(2 * olaks));
+		yield return new WaitForSeconds(9f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -1057,7 +1057,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 6;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -1072,7 +1072,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 6;
 
-		yield return new WaitForSeconds(9f + (float)(2 * olaks));
+		yield return new WaitForSeconds(9f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -1082,7 +1082,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 6;
 
-		yield return new WaitForSeconds(9f + (float)(2 * olaks));
+		yield return new WaitForSeconds(9f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -1092,7 +1092,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 6;
 
-		yield return new WaitForSeconds(9f + (float)(2 * olaks));
+		yield return new WaitForSeconds(9f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 1;
@@ -1102,7 +1102,7 @@ public class spawnpac : MonoBehaviour {
 		ran1 = ran;
 		texvr = 6;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[6], pozicije[ran].position, pozicije[ran].rotation);
 		ran1 = ran;
 		texvr = 6;
@@ -1123,7 +1123,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 5;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(5f + (float)(2 * olaks));
+		yield return new WaitForSeconds(5f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[2], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 2;
 		ran1 = ran;
@@ -1133,7 +1133,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 3;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 5;
 		ran1 = ran;
@@ -1148,7 +1148,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 3;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[3], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 3;
 		ran1 = ran;
@@ -1163,7 +1163,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 3;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 5;
 		ran1 = ran;
@@ -1173,7 +1173,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 3;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 5;
 		ran1 = ran;
@@ -1199,7 +1199,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 1;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(5f + (float)(2 * olaks));
+		yield return new WaitForSeconds(5f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 1;
 		ran1 = ran;
@@ -1209,7 +1209,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 6;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(6f + (float)(2 * olaks));
+		yield return new WaitForSeconds(6f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 1;
 		ran1 = ran;
@@ -1224,7 +1224,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 1;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(5f + (float)(2 * olaks));
+		yield return new WaitForSeconds(5f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[6], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 6;
 		ran1 = ran;
@@ -1234,7 +1234,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 1;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 1;
 		ran1 = ran;
@@ -1249,7 +1249,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 1;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(9f + (float)(2 * olaks));
+		yield return new WaitForSeconds(9f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[6], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 6;
 		ran1 = ran;
@@ -1259,7 +1259,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 1;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(9f + (float)(2 * olaks));
+		yield return new WaitForSeconds(9f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[6], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 6;
 		ran1 = ran;
@@ -1285,7 +1285,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 5;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[3], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 3;
 		ran1 = ran;
@@ -1295,7 +1295,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 3;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 5;
 		ran1 = ran;
@@ -1305,12 +1305,12 @@ public class spawnpac : MonoBehaviour {
 		texvr = 6;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 5;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[6], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 6;
 		ran1 = ran;
@@ -1320,7 +1320,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 5;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[3], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 3;
 		ran1 = ran;
@@ -1335,7 +1335,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 3;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[6], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 6;
 		ran1 = ran;
@@ -1356,7 +1356,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 1;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(7f + (float)(2 * olaks));
+		yield return new WaitForSeconds(7f + 2 * olaks);
 		// This enemy spawns at the prefab's own position and rotation, not at a random spawn
 		// point.
 		UnityEngine.Object.Instantiate(enemi[4], enemi[4].position, enemi[4].rotation);
@@ -1373,7 +1373,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 6;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(4f + (float)(2 * olaks));
+		yield return new WaitForSeconds(4f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 1;
 		ran1 = ran;
@@ -1383,12 +1383,12 @@ public class spawnpac : MonoBehaviour {
 		texvr = 6;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(6f + (float)(2 * olaks));
+		yield return new WaitForSeconds(6f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 5;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 5;
 		ran1 = ran;
@@ -1398,7 +1398,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 6;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(10f + (float)(2 * olaks));
+		yield return new WaitForSeconds(10f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[6], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 6;
 		ran1 = ran;
@@ -1408,7 +1408,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 1;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[5], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 5;
 		ran1 = ran;
@@ -1423,7 +1423,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 6;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 1;
 		ran1 = ran;
@@ -1433,7 +1433,7 @@ public class spawnpac : MonoBehaviour {
 		texvr = 6;
 		ran1 = ran;
 
-		yield return new WaitForSeconds(8f + (float)(2 * olaks));
+		yield return new WaitForSeconds(8f + 2 * olaks);
 		UnityEngine.Object.Instantiate(enemi[1], pozicije[ran].position, pozicije[ran].rotation);
 		texvr = 1;
 		ran1 = ran;

@@ -336,7 +336,7 @@ public class spawnpustinja : MonoBehaviour
         // The wchange texture shows only on level 6 and only until Start sets vrems after 3.2 s.
         if (ni == 6 && vrems == 0)
         {
-            GUI.DrawTexture(new Rect((float)Screen.width / 8.1f, (float)Screen.height / 2.5f, (float)Screen.width / 2.5f, Screen.height / 3), wchange);
+            GUI.DrawTexture(new Rect(Screen.width / 8.1f, Screen.height / 2.5f, Screen.width / 2.5f, Screen.height / 3), wchange);
         }
         GUI.skin = skin;
         skin.label.fontSize = font;
