@@ -14,15 +14,15 @@ public GUISkin skin;
 		// A saved choice of 2 or 3 sets a to 1, so OnGUI never shows the buttons or slows time.
 		if (bir ==2)
 		{
-((okret1)GetComponent(typeof(okret1))).enabled = true;
-		((okrettopa)GetComponent(typeof(okrettopa))).enabled = false;	
+GetComponent<okret1>().enabled = true;
+		GetComponent<okrettopa>().enabled = false;	
 		PlayerPrefs.SetInt("biranje",2);
 		a=1;
 		}
 		if (bir ==3)
 		{
-				((okret1)GetComponent(typeof(okret1))).enabled = false;
-		((okrettopa)GetComponent(typeof(okrettopa))).enabled = true;
+				GetComponent<okret1>().enabled = false;
+		GetComponent<okrettopa>().enabled = true;
 		PlayerPrefs.SetInt("biranje",3);
 		a=1;
 		}
@@ -49,8 +49,8 @@ public GUISkin skin;
 		// either restores it to 1.
 		if (a==0) Time.timeScale = 0.001f;
 		if (a==0 && GUI.Button( new Rect( Screen.width/4.8f,Screen.height/2.5f,Screen.height/2.5f,Screen.height/2.5f ),"tilt",("tilt") ))  {	 
-		((okret1)GetComponent(typeof(okret1))).enabled = true;
-		((okrettopa)GetComponent(typeof(okrettopa))).enabled = false;	
+		GetComponent<okret1>().enabled = true;
+		GetComponent<okrettopa>().enabled = false;	
 		PlayerPrefs.SetInt("biranje",2);
 		Time.timeScale=1;
 		a=1;
@@ -59,8 +59,8 @@ public GUISkin skin;
 		
 	// The touch button sits at a third of the width plus one button size, so it starts to the
 	// right of the tilt button.
-	if (a==0 && GUI.Button( new Rect(Screen.width/3+Screen.height/2.5f,Screen.height/2.5f,Screen.height/2.5f,Screen.height/2.5f ),"touch",("touch") ))  {	 ((okret1)GetComponent(typeof(okret1))).enabled = false;
-		((okrettopa)GetComponent(typeof(okrettopa))).enabled = true;	
+	if (a==0 && GUI.Button( new Rect(Screen.width/3+Screen.height/2.5f,Screen.height/2.5f,Screen.height/2.5f,Screen.height/2.5f ),"touch",("touch") ))  {	 GetComponent<okret1>().enabled = false;
+		GetComponent<okrettopa>().enabled = true;	
 		PlayerPrefs.SetInt("biranje",3);
 		a=1;
 		Time.timeScale=1;}
