@@ -190,12 +190,12 @@ public class spawnnormandi : MonoBehaviour
 		GUI.skin = skin;
 		// kraj drives font to make the failure text blink. At 0 the failure label is hidden.
 		skin.label.fontSize = font;
-		string ssss;
+		string text;
 		// Levels 1 to 15 show the hits still needed. Random mode shows the score.
 		if(ni<16)
-		ssss = pogodak1.ToString("f0");
-		else ssss = pogodaks.ToString("f0");
-		GUI.Label(new Rect(3*Screen.width/6,Screen.height/100,Screen.width/6,Screen.height/8),ssss);
+		text = pogodak1.ToString("f0");
+		else text = pogodaks.ToString("f0");
+		GUI.Label(new Rect(3*Screen.width/6,Screen.height/100,Screen.width/6,Screen.height/8),text);
 			// The pause and resume buttons share one spot on screen. The value of pauza decides
 			// which one is drawn.
 			if(pauza==0 && GUI.Button(new Rect(12*Screen.width/13,Screen.height/53,Screen.width/14,Screen.width/16),"","pauseii"))
