@@ -20,10 +20,6 @@ public class NewBehaviourScript45 : UnityEngine.MonoBehaviour {	public Transform
 	public int duz;
 	public Texture2D tex;
 	
-	public NewBehaviourScript45()
-	{
-	}
-	
 	public virtual IEnumerator Start () {
 		if (PlayerPrefs.GetInt("uspeh") == 0) PlayerPrefs.SetInt("uspeh", 1);
 		uspeh = PlayerPrefs.GetInt("uspeh");
@@ -40,7 +36,7 @@ public class NewBehaviourScript45 : UnityEngine.MonoBehaviour {	public Transform
 		duz = prica.Length;
 		yield return new WaitForSeconds(1);
 		us = 1;
-		var url = (Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("http://velvatia.com/mladezi/", "ww2"), ".jpg"));
+		var url = "http://velvatia.com/mladezi/" + "ww2" + ".jpg";
 		var www = new UnityEngine.WWW(url);
 		yield return www;
 		if (string.IsNullOrEmpty(www.error)) {
@@ -67,76 +63,34 @@ public class NewBehaviourScript45 : UnityEngine.MonoBehaviour {	public Transform
 		// Unlike the map screen, every marker here pulses, not just one.
 		for (var len = fg.Length; c < len; c++) {
 			if (a == 0) {
-				float lerp_target10;
-				float lerp_target9;
-				float Mathf_target3;
-				Mathf_target3 = 4 * Time.deltaTime;
-				lerp_target9 = fg[c].localScale.x;
-				lerp_target10 = Mathf.Lerp(lerp_target9, 0.01f, Mathf_target3);
-				var kk = lerp_target10;
-				Vector3 Vector3_target2;
-				Vector3_target2 = fg[c].localScale;
-				Vector3_target2.x = kk;
-				fg[c].localScale = Vector3_target2;
-				float lerp_target12;
-				float lerp_target11;
-				float Mathf_target4;
-				Mathf_target4 = 4 * Time.deltaTime;
-				lerp_target11 = fg[c].localScale.y;
-				lerp_target12 = Mathf.Lerp(lerp_target11, 0.01f, Mathf_target4);
-				var ko = lerp_target12;
-				Vector3 Vector3_target3;
-				Vector3_target3 = fg[c].localScale;
-				Vector3_target3.y = ko;
-				fg[c].localScale = Vector3_target3;
-				float lerp_target14;
-				float lerp_target13;
-				float Mathf_target5;
-				Mathf_target5 = 4 * Time.deltaTime;
-				lerp_target13 = fg[c].localScale.z;
-				lerp_target14 = Mathf.Lerp(lerp_target13, 0.01f, Mathf_target5);
-				var sl = lerp_target14;
-				Vector3 Vector3_target4;
-				Vector3_target4 = fg[c].localScale;
-				Vector3_target4.z = sl;
-				fg[c].localScale = Vector3_target4;
+				var kk = Mathf.Lerp(fg[c].localScale.x, 0.01f, 4 * Time.deltaTime);
+				Vector3 scale = fg[c].localScale;
+				scale.x = kk;
+				fg[c].localScale = scale;
+				var ko = Mathf.Lerp(fg[c].localScale.y, 0.01f, 4 * Time.deltaTime);
+				scale = fg[c].localScale;
+				scale.y = ko;
+				fg[c].localScale = scale;
+				var sl = Mathf.Lerp(fg[c].localScale.z, 0.01f, 4 * Time.deltaTime);
+				scale = fg[c].localScale;
+				scale.z = sl;
+				fg[c].localScale = scale;
 				StartCoroutine("dg");
 			}
 				
 			if (a == 1) {
-				float lerp_target16;
-				float lerp_target15;
-				float Mathf_target6;
-				Mathf_target6 = 4 * Time.deltaTime;
-				lerp_target15 = fg[c].localScale.x;
-				lerp_target16 = Mathf.Lerp(lerp_target15, 0.2f, Mathf_target6);
-				var awx = lerp_target16;
-				Vector3 Vector3_target5;
-				Vector3_target5 = fg[c].localScale;
-				Vector3_target5.x = awx;
-				fg[c].localScale = Vector3_target5;
-				float lerp_target18;
-				float lerp_target17;
-				float Mathf_target7;
-				Mathf_target7 = 4 * Time.deltaTime;
-				lerp_target17 = fg[c].localScale.y;
-				lerp_target18 = Mathf.Lerp(lerp_target17, 0.2f, Mathf_target7);
-				var axa = lerp_target18;
-				Vector3 Vector3_target6;
-				Vector3_target6 = fg[c].localScale;
-				Vector3_target6.y = axa;
-				fg[c].localScale = Vector3_target6;
-				float lerp_target20;
-				float lerp_target19;
-				float Mathf_target8;
-				Mathf_target8 = 4 * Time.deltaTime;
-				lerp_target19 = fg[c].localScale.z;
-				lerp_target20 = Mathf.Lerp(lerp_target19, 0.2f, Mathf_target8);
-				var axd = lerp_target20;
-				Vector3 Vector3_target7;
-				Vector3_target7 = fg[c].localScale;
-				Vector3_target7.z = axd;
-				fg[c].localScale = Vector3_target7;
+				var awx = Mathf.Lerp(fg[c].localScale.x, 0.2f, 4 * Time.deltaTime);
+				Vector3 scale = fg[c].localScale;
+				scale.x = awx;
+				fg[c].localScale = scale;
+				var axa = Mathf.Lerp(fg[c].localScale.y, 0.2f, 4 * Time.deltaTime);
+				scale = fg[c].localScale;
+				scale.y = axa;
+				fg[c].localScale = scale;
+				var axd = Mathf.Lerp(fg[c].localScale.z, 0.2f, 4 * Time.deltaTime);
+				scale = fg[c].localScale;
+				scale.z = axd;
+				fg[c].localScale = scale;
 				StartCoroutine("dg");
 			}
 		}
@@ -173,8 +127,5 @@ public class NewBehaviourScript45 : UnityEngine.MonoBehaviour {	public Transform
 		if (GUI.Button(new Rect(4 * Screen.width / 9, 6 * Screen.height / 9, Screen.width / 6, Screen.width / 6), "rate")) {
 			Application.OpenURL("https://play.google.com/store/apps/details?id=com.bellebex.ww2");
 		}
-	}
-	
-	public virtual void Main () {
 	}
 }
