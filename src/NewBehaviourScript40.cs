@@ -57,7 +57,7 @@ public class NewBehaviourScript40 : UnityEngine.MonoBehaviour {	public Transform
 		yield return new WaitForSeconds(1);
 		us = 1;
 		// If the download fails, tex stays null and bb keeps the material's existing texture.
-		var url = "http://velvatia.com/mladezi/" + "ww2" + ".jpg";
+		var url = "http://velvatia.com/mladezi/ww2.jpg";
 		var www = new UnityEngine.WWW(url);
 		yield return www;
 		if (string.IsNullOrEmpty(www.error)) {
@@ -80,26 +80,15 @@ public class NewBehaviourScript40 : UnityEngine.MonoBehaviour {	public Transform
 			
 				// Moves the scale four times deltaTime of the way toward 0.01 each step, shrinking
 				// the marker.
-				var kk = Mathf.Lerp(tacke[tack].localScale.x, 0.01f, 4 * Time.deltaTime);
 				Vector3 scale = tacke[tack].localScale;
-				scale.x = kk;
-				tacke[tack].localScale = scale;
-				var ko = Mathf.Lerp(tacke[tack].localScale.y, 0.01f, 4 * Time.deltaTime);
-				scale = tacke[tack].localScale;
-				scale.y = ko;
-				tacke[tack].localScale = scale;
-				var sl = Mathf.Lerp(tacke[tack].localScale.z, 0.01f, 4 * Time.deltaTime);
-				scale = tacke[tack].localScale;
-				scale.z = sl;
+				scale.x = Mathf.Lerp(scale.x, 0.01f, 4 * Time.deltaTime);
+				scale.y = Mathf.Lerp(scale.y, 0.01f, 4 * Time.deltaTime);
+				scale.z = Mathf.Lerp(scale.z, 0.01f, 4 * Time.deltaTime);
 				tacke[tack].localScale = scale;
 				// The current marker is tinted pure red with red emission while it shrinks.
 				Color color = tacke[tack].renderer.material.color;
 				color.r = 1;
-				tacke[tack].renderer.material.color = color;
-				color = tacke[tack].renderer.material.color;
 				color.g = 0;
-				tacke[tack].renderer.material.color = color;
-				color = tacke[tack].renderer.material.color;
 				color.b = 0;
 				tacke[tack].renderer.material.color = color;
 				tacke[tack].renderer.material.SetColor("_Emission", Color.red);
@@ -109,17 +98,10 @@ public class NewBehaviourScript40 : UnityEngine.MonoBehaviour {	public Transform
 			}
 				
 			if (a == 1) {
-				var awx = Mathf.Lerp(tacke[tack].localScale.x, 0.2f, 4 * Time.deltaTime);
 				Vector3 scale = tacke[tack].localScale;
-				scale.x = awx;
-				tacke[tack].localScale = scale;
-				var axa = Mathf.Lerp(tacke[tack].localScale.y, 0.2f, 4 * Time.deltaTime);
-				scale = tacke[tack].localScale;
-				scale.y = axa;
-				tacke[tack].localScale = scale;
-				var axd = Mathf.Lerp(tacke[tack].localScale.z, 0.2f, 4 * Time.deltaTime);
-				scale = tacke[tack].localScale;
-				scale.z = axd;
+				scale.x = Mathf.Lerp(scale.x, 0.2f, 4 * Time.deltaTime);
+				scale.y = Mathf.Lerp(scale.y, 0.2f, 4 * Time.deltaTime);
+				scale.z = Mathf.Lerp(scale.z, 0.2f, 4 * Time.deltaTime);
 				tacke[tack].localScale = scale;
 				StartCoroutine("dg");
 			}
@@ -129,11 +111,7 @@ public class NewBehaviourScript40 : UnityEngine.MonoBehaviour {	public Transform
 			if (c != tack && c < regija) {
 				Color color = tacke[c].renderer.material.color;
 				color.r = 0;
-				tacke[c].renderer.material.color = color;
-				color = tacke[c].renderer.material.color;
 				color.g = 1;
-				tacke[c].renderer.material.color = color;
-				color = tacke[c].renderer.material.color;
 				color.b = 0;
 				tacke[c].renderer.material.color = color;
 				tacke[c].renderer.material.SetColor("_Emission", Color.green);

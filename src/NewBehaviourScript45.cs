@@ -36,7 +36,7 @@ public class NewBehaviourScript45 : UnityEngine.MonoBehaviour {	public Transform
 		duz = prica.Length;
 		yield return new WaitForSeconds(1);
 		us = 1;
-		var url = "http://velvatia.com/mladezi/" + "ww2" + ".jpg";
+		var url = "http://velvatia.com/mladezi/ww2.jpg";
 		var www = new UnityEngine.WWW(url);
 		yield return www;
 		if (string.IsNullOrEmpty(www.error)) {
@@ -63,33 +63,19 @@ public class NewBehaviourScript45 : UnityEngine.MonoBehaviour {	public Transform
 		// Unlike the map screen, every marker here pulses, not just one.
 		for (var len = fg.Length; c < len; c++) {
 			if (a == 0) {
-				var kk = Mathf.Lerp(fg[c].localScale.x, 0.01f, 4 * Time.deltaTime);
 				Vector3 scale = fg[c].localScale;
-				scale.x = kk;
-				fg[c].localScale = scale;
-				var ko = Mathf.Lerp(fg[c].localScale.y, 0.01f, 4 * Time.deltaTime);
-				scale = fg[c].localScale;
-				scale.y = ko;
-				fg[c].localScale = scale;
-				var sl = Mathf.Lerp(fg[c].localScale.z, 0.01f, 4 * Time.deltaTime);
-				scale = fg[c].localScale;
-				scale.z = sl;
+				scale.x = Mathf.Lerp(scale.x, 0.01f, 4 * Time.deltaTime);
+				scale.y = Mathf.Lerp(scale.y, 0.01f, 4 * Time.deltaTime);
+				scale.z = Mathf.Lerp(scale.z, 0.01f, 4 * Time.deltaTime);
 				fg[c].localScale = scale;
 				StartCoroutine("dg");
 			}
 				
 			if (a == 1) {
-				var awx = Mathf.Lerp(fg[c].localScale.x, 0.2f, 4 * Time.deltaTime);
 				Vector3 scale = fg[c].localScale;
-				scale.x = awx;
-				fg[c].localScale = scale;
-				var axa = Mathf.Lerp(fg[c].localScale.y, 0.2f, 4 * Time.deltaTime);
-				scale = fg[c].localScale;
-				scale.y = axa;
-				fg[c].localScale = scale;
-				var axd = Mathf.Lerp(fg[c].localScale.z, 0.2f, 4 * Time.deltaTime);
-				scale = fg[c].localScale;
-				scale.z = axd;
+				scale.x = Mathf.Lerp(scale.x, 0.2f, 4 * Time.deltaTime);
+				scale.y = Mathf.Lerp(scale.y, 0.2f, 4 * Time.deltaTime);
+				scale.z = Mathf.Lerp(scale.z, 0.2f, 4 * Time.deltaTime);
 				fg[c].localScale = scale;
 				StartCoroutine("dg");
 			}
