@@ -64,7 +64,7 @@ public class NewBehaviourScript18 : MonoBehaviour {
 	 // When not destructible, the first hit stops movement and disables cev's neprijatelj.
 	 if(destr==false){
 		 aa=1;
-		 if(cev)((neprijatelj)cev.GetComponent(typeof(neprijatelj))).enabled=false;
+		 if(cev)cev.GetComponent<neprijatelj>().enabled=false;
 	 }
 	 zivot=zivot-riba;
 	 if(brod)brod.SendMessage("zivo",zivot);

@@ -76,11 +76,11 @@ public float  zivot = 100;
 		// Each button turns on one station and turns off the others; when a gun station is chosen
 		// its top component has a and b reset to 0 first.
 		if(GUI.Button(new Rect(1*Screen.width/7 , Screen.height/2-Screen.width/30 , Screen.width/15, Screen.width/15),""))  {
-				a=0;			kabina.active=false;toppramac.active = true;((top)toppramac.GetComponent(typeof(top))).a = 0;((top)toppramac.GetComponent(typeof(top))).b = 0;	topdesni.active = false;toplevi.active = false;topkrma.active = false;
+				a=0;			kabina.active=false;toppramac.active = true;toppramac.GetComponent<top>().a = 0;toppramac.GetComponent<top>().b = 0;	topdesni.active = false;toplevi.active = false;topkrma.active = false;
 				}
 		
 			if(GUI.Button(new Rect(Screen.width-1*Screen.width/5.5f , Screen.height/2-Screen.width/30 , Screen.width/15, Screen.width/15),""))  {
-				a=0;topdesni.active = false;((top)topkrma.GetComponent(typeof(top))).a = 0;((top)topkrma.GetComponent(typeof(top))).b = 0;	toplevi.active = false;topkrma.active = true;toppramac.active = false;
+				a=0;topdesni.active = false;topkrma.GetComponent<top>().a = 0;topkrma.GetComponent<top>().b = 0;	toplevi.active = false;topkrma.active = true;toppramac.active = false;
 				kabina.active=false;
 				}	
 				
@@ -88,17 +88,17 @@ public float  zivot = 100;
 				// off.
 				if(GUI.Button(new Rect(Screen.width/2-1*Screen.width/5.5f , Screen.height/2-Screen.width/30 , Screen.width/15, Screen.width/15),""))  {
 				kabina.active=true;
-				a=0;topdesni.active = false;((top)topkrma.GetComponent(typeof(top))).a = 0;((top)topkrma.GetComponent(typeof(top))).b = 0;	toplevi.active = false;topkrma.active = false;toppramac.active = false;
+				a=0;topdesni.active = false;topkrma.GetComponent<top>().a = 0;topkrma.GetComponent<top>().b = 0;	toplevi.active = false;topkrma.active = false;toppramac.active = false;
 				
 				}
 				
 				if(GUI.Button(new Rect(1*Screen.width/2-Screen.width/30 , Screen.height/2-Screen.width/30+Screen.height/6 , Screen.width/15, Screen.width/15),""))  {
-				kabina.active=false;toppramac.active = false;topdesni.active = false;((top)toplevi.GetComponent(typeof(top))).a = 0;((top)toplevi.GetComponent(typeof(top))).b = 0;	toplevi.active = true;topkrma.active = false;
+				kabina.active=false;toppramac.active = false;topdesni.active = false;toplevi.GetComponent<top>().a = 0;toplevi.GetComponent<top>().b = 0;	toplevi.active = true;topkrma.active = false;
 				a=0;
 				}	
 				
 				if(GUI.Button(new Rect(1*Screen.width/2-Screen.width/30 , Screen.height/2-Screen.width/30-Screen.height/6 , Screen.width/15, Screen.width/15),""))  {
-				a=0;kabina.active=false;toppramac.active = false;topdesni.active = true;((top)topdesni.GetComponent(typeof(top))).a = 0;((top)topdesni.GetComponent(typeof(top))).b = 0;toplevi.active = false;topkrma.active = false;
+				a=0;kabina.active=false;toppramac.active = false;topdesni.active = true;topdesni.GetComponent<top>().a = 0;topdesni.GetComponent<top>().b = 0;toplevi.active = false;topkrma.active = false;
 				}	
 				}
 	}

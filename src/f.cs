@@ -14,7 +14,7 @@ public class f : MonoBehaviour {
 	private float timeleft; // Left time for current interval
 	
 	public void Start() {
-		if( !((GUIText)GetComponent(typeof(GUIText))) ) {
+		if( !GetComponent<GUIText>() ) {
 			print( "FramesPerSecond needs a GUIText component!" );
 			enabled = false;
 			return;

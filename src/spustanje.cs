@@ -37,11 +37,11 @@ public class spustanje : MonoBehaviour {
 		if (this.transform.position.y < visk) pl.SendMessage("udar",20);
 		
 		if (a == 1) {
-			BoxCollider collll=(BoxCollider) this.GetComponent (typeof(BoxCollider));
+			BoxCollider box=this.GetComponent<BoxCollider> ();
 			// Eases the collider centre toward viscoll by about 94% per second of frame time, only
 			// while a is 1.
-			float u= Mathf.Lerp(collll.center.y, viscoll , 0.94f * Time.deltaTime);
-			collll.center= new Vector3(collll.center.x,u,collll.center.z);
+			float u= Mathf.Lerp(box.center.y, viscoll , 0.94f * Time.deltaTime);
+			box.center= new Vector3(box.center.x,u,box.center.z);
 			StartCoroutine_Auto(rr());
 		}
 	}

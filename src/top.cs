@@ -73,15 +73,15 @@ public class top : MonoBehaviour {
 		yy=pucka.position.y;		
 		GUI.skin=s1;
 		if(GameObject.FindGameObjectWithTag("brod")) {
-		var gggg=GameObject.FindGameObjectsWithTag("brod");
-		 foreach (GameObject g  in gggg) {
+		var brodovi=GameObject.FindGameObjectsWithTag("brod");
+		 foreach (GameObject g  in brodovi) {
 		// Assumes every object tagged "brod" has a NewBehaviourScript52 component.
-		int zzz=((NewBehaviourScript52)g.GetComponent(typeof(NewBehaviourScript52))).zivot;
-		var painting=this.camera.WorldToScreenPoint(g.transform.position); 
+		int zivotBroda=g.GetComponent<NewBehaviourScript52>().zivot;
+		var pos=this.camera.WorldToScreenPoint(g.transform.position); 
                 if(g.renderer.isVisible){
 		// Integer bar width: zivot 100 on a 1220 px screen gives 100*1220/6100 = 20 px; it is
 		// drawn only for visible ships.
-		GUI.DrawTexture (new Rect(painting.x+Screen.width/40,Screen.height-painting.y-Screen.height/30,zzz*Screen.width/6100,Screen.height/150), tex);
+		GUI.DrawTexture (new Rect(pos.x+Screen.width/40,Screen.height-pos.y-Screen.height/30,zivotBroda*Screen.width/6100,Screen.height/150), tex);
                 }}
 		} 
 		// Heat bar width is usijanje*width/60: with 20 on a 1200 px screen, it is 400 px.
