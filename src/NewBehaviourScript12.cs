@@ -5,8 +5,6 @@ public class NewBehaviourScript12 : MonoBehaviour {
 	public Transform meci;
 	public int rojsk=0;
 	// Use this for initialization
-	public NewBehaviourScript12 () {
-	}
 	public void Start () {
 	
 	}

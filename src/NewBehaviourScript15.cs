@@ -4,8 +4,6 @@ public class NewBehaviourScript15 : MonoBehaviour {
 
 	public Texture tex;
 	// Use this for initialization
-	public NewBehaviourScript15 () {
-	}
 	public void Start () {
 	
 	}

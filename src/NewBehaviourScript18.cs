@@ -25,10 +25,6 @@ public class NewBehaviourScript18 : MonoBehaviour {
 	
 	public int rigi;
 	// Use this for initialization
-	public NewBehaviourScript18 () {
-		
-		
-	}
 	public void Awake () {
 		xx= transform.localScale.x;
 		yy= transform.localScale.y;

@@ -7,10 +7,6 @@ public class NewBehaviourScript20 : MonoBehaviour {
 	public float yie=0.2f;
 	public Transform eksp;
 	// Use this for initialization
-	public NewBehaviourScript20 () {
-	
-	
-}
 	public IEnumerator Start () {
 		GameObject pl=GameObject.FindGameObjectWithTag("Player");
 		yield return new WaitForSeconds(yie);

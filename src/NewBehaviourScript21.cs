@@ -4,8 +4,6 @@ public class NewBehaviourScript21 : MonoBehaviour {
 	public Transform torp;
 	public Transform vodoskok;
 	// Use this for initialization
-	public NewBehaviourScript21 () {
-	}
 	public void Start () {
 	
 	}

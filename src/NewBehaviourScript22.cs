@@ -3,8 +3,6 @@ using UnityEngine;
 public class NewBehaviourScript22 : MonoBehaviour {
 public float brz=180;
 	// Use this for initialization
-	public NewBehaviourScript22 () {
-	}
 	public void Start () {
 	
 	}

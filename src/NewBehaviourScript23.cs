@@ -14,10 +14,6 @@ public class NewBehaviourScript23 : MonoBehaviour {
 	public Texture krst;
 	public AudioClip mtk;
 	// Use this for initialization
-	public NewBehaviourScript23 () {
-		
-	
-}
 	public void Start () {
 	
 	}

@@ -6,9 +6,6 @@ public class NewBehaviourScript3 : MonoBehaviour {
 	
 	public float vreme=8;
 	
-public NewBehaviourScript3 () {
-}
-
 /// <summary>
 /// Self-destructs vreme seconds after start, 8 by default.
 /// </summary>

@@ -4,8 +4,6 @@ using System.Collections;
 public class NewBehaviourScript31 : MonoBehaviour {
 public float vrem=2;
 	// Use this for initialization
-	public NewBehaviourScript31 () {
-	}
 	/// <summary>
 	/// Removed vrem seconds after start, 2 by default.
 	/// </summary>

@@ -4,7 +4,6 @@ using System.Collections;
 public class NewBehaviourScript34 : MonoBehaviour {
 
 	public Transform par;
-	public NewBehaviourScript34 () {}
 	/// <summary>
 	/// Parented to "slovko" for one second, then moved under "cent"; both objects must exist.
 	/// </summary>

@@ -1,19 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Empty behaviour; Start, Update and Main do nothing, so attaching it has no effect.
+/// Empty behaviour; Start and Update do nothing, so attaching it has no effect.
 /// </summary>
 [System.Serializable]
-public class NewBehaviourScript37 : UnityEngine.MonoBehaviour {	public NewBehaviourScript37()
-	{
-	}
+public class NewBehaviourScript37 : UnityEngine.MonoBehaviour {
 	
 	public virtual void Start () {
 	}
 	
 	public virtual void Update () {
-	}
-	
-	public virtual void Main () {
 	}
 }

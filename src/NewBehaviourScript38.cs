@@ -1,9 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class NewBehaviourScript38 : UnityEngine.MonoBehaviour {	public NewBehaviourScript38()
-	{
-	}
+public class NewBehaviourScript38 : UnityEngine.MonoBehaviour {
 	
 	public virtual void Start () {
 	}
@@ -14,8 +12,5 @@ public class NewBehaviourScript38 : UnityEngine.MonoBehaviour {	public NewBehavi
 	/// </summary>
 	public virtual void kraj () {
 		Object.Destroy(gameObject);
-	}
-	
-	public virtual void Main () {
 	}
 }

@@ -1,9 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class NewBehaviourScript41 : UnityEngine.MonoBehaviour {	public NewBehaviourScript41()
-	{
-	}
+public class NewBehaviourScript41 : UnityEngine.MonoBehaviour {
 	
 	public virtual void Start () {
 	}
@@ -16,8 +14,5 @@ public class NewBehaviourScript41 : UnityEngine.MonoBehaviour {	public NewBehavi
 		Transform target = default(Transform);
 		if (GameObject.FindGameObjectWithTag("avion")) target = GameObject.FindGameObjectWithTag("avion").transform;
 		if (target) transform.LookAt(target);
-	}
-	
-	public virtual void Main () {
 	}
 }

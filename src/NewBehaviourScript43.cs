@@ -3,10 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class NewBehaviourScript43 : UnityEngine.MonoBehaviour {	public Transform bullet;
 	
-	public NewBehaviourScript43()
-	{
-	}
-	
 	public virtual void Start () {
 		// bullet needs a collider, or Start throws.
 		Physics.IgnoreCollision(bullet.collider, collider);
@@ -19,8 +15,5 @@ public class NewBehaviourScript43 : UnityEngine.MonoBehaviour {	public Transform
 		// Pushes any rigidbody inside the trigger upward with a force of 20 every physics step it
 		// stays there.
 		if (other.attachedRigidbody) other.attachedRigidbody.AddForce(Vector3.up * 20);
-	}
-	
-	public virtual void Main () {
 	}
 }

@@ -4,10 +4,6 @@ using UnityEngine;
 public class NewBehaviourScript44 : UnityEngine.MonoBehaviour {	public Transform cev;
 	public int a;
 	
-	public NewBehaviourScript44()
-	{
-	}
-	
 	public virtual void Start () {
 	}
 	
@@ -27,8 +23,5 @@ public class NewBehaviourScript44 : UnityEngine.MonoBehaviour {	public Transform
 			a = 2;
 			cev.localEulerAngles = new Vector3(0, 0, 0);
 		}
-	}
-	
-	public virtual void Main () {
 	}
 }

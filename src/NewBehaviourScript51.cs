@@ -126,8 +126,4 @@ public class NewBehaviourScript51 : MonoBehaviour {
 		bb=0;
 	
 	}
-	
-	public void Main () {
-	
-	}
 }

@@ -48,7 +48,4 @@ public class NewBehaviourScript55 : MonoBehaviour {
 		b=0;
 	
 	}
-	public void Main () {
-	
-	}
 }

@@ -37,8 +37,4 @@ public class NewBehaviourScript57 : MonoBehaviour {
 		}
 		
 	}
-	
-	public void Main () {
-	
-	}
 }

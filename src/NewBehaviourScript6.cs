@@ -166,8 +166,4 @@ public GameObject spawn;
 	
 	}
 	
-	public void Main () {
-	
-	}
-	
 }

@@ -41,8 +41,4 @@ public class NewBehaviourScript9 : MonoBehaviour {
 		
 	}
 	}
-	
-	public void Main () {
-	
-	}
 }

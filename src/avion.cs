@@ -146,6 +146,4 @@ public class avion : MonoBehaviour {
 		}
 
 	}
-	public void Main () {
-	}
 }

@@ -150,7 +150,4 @@ public class aviondorni : MonoBehaviour {
 		}
 
 	}
-	public void Main () {
-	
-	}
 }

@@ -164,6 +164,4 @@ public class avionmersesmit : MonoBehaviour {
 
 		}
 	}
-	public void Main () {
-	}
 }

@@ -39,6 +39,4 @@ public class avionnisan : MonoBehaviour {
 	transform.localEulerAngles=eulerAngles;
 	}
 	}
-	public void Main () {
-	}
 }

@@ -161,8 +161,6 @@ public class avionstuka : MonoBehaviour {
 			player.SendMessage("brojac", 1);
 		}
 	}
-	public  void Main (){
-	}
 	private int sam = 0;
 	private int pao = 0;
 	private int stu = 0;

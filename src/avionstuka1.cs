@@ -145,8 +145,6 @@ public class avionstuka1 : MonoBehaviour {
 			Instantiate(raspad1, transform.position, transform.rotation);
 		}
 	}
-	public  void Main (){
-	}
 	private int sam = 0;
 	private int pao = 0;
 }

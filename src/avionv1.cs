@@ -152,8 +152,6 @@ public class avionv1 : MonoBehaviour {
 			player.SendMessage("brojac", 1);
 		}
 	}
-	public  void Main (){
-	}
 	private int sam = 0;
 	private int pao = 0;
 	private int stu = 0;
