@@ -36,31 +36,22 @@ public class avionstuka : MonoBehaviour {
 		spawn = GameObject.Find("spawn");
 		// Random.Range with ints excludes the upper bound, so the height offset is -50 to 49.
 		int ho = Random.Range(-50, 50);
-		float g;
-		float b = g = vis + ho;
-		Vector3 k;
-		Vector3 c = k = transform.position;
-		float n;
-		c.y = n = b;
-		transform.position = c;
+		Vector3 position = transform.position;
+		position.y = vis + ho;
+		transform.position = position;
 		// Heading jitter is -15 to 14 degrees added to the spawn yaw.
 		int srk = Random.Range(-15, 15);
 		targ = GameObject.Find(cilj).transform;
 		player = GameObject.FindGameObjectWithTag("Player").transform;
-		float t;
-		float d = t = transform.localEulerAngles.y+srk;
-		Vector3 x;
-		Vector3 e = x = transform.localEulerAngles;
-		float y;
-		e.y = y = d;
-		transform.localEulerAngles = e;
+		Vector3 eulerAngles = transform.localEulerAngles;
+		eulerAngles.y = transform.localEulerAngles.y+srk;
+		transform.localEulerAngles = eulerAngles;
 		// The dd flag is set only after 20 seconds, so Update cannot force samolet back on before
 		// then.
 		yield return new WaitForSeconds(20);
 		dd = 1;
 	}
 	public  void Update (){
-		bool ek = true;
 		var gameObjekt = GameObject.FindGameObjectsWithTag("Enemy");
 		var i = 0;
 		var count = gameObjekt.Length;
@@ -72,7 +63,7 @@ public class avionstuka : MonoBehaviour {
 			}
 			i++;
 		}
-		if (samolet==ek){
+		if (samolet==true){
 			brz = Mathf.Lerp(brz, 50, Time.deltaTime*2);
 			transform.Translate(0, 0, brz*Time.deltaTime);
 			Quaternion c = Quaternion.LookRotation(targ.position-transform.position);
@@ -93,8 +84,7 @@ public class avionstuka : MonoBehaviour {
 			transform.Translate(0, 0, brz*Time.deltaTime);
 			float o = Mathf.Lerp(this.avion.localEulerAngles.z, -okr, Time.deltaTime);
 			Vector3 r = this.avion.localEulerAngles;
-			float z;
-			r.z = z = o;
+			r.z = o;
 			this.avion.localEulerAngles = r;
 			transform.Rotate(0, okr*Time.deltaTime, 0);
 			targ = GameObject.FindGameObjectWithTag("zero").transform;
@@ -152,8 +142,7 @@ public class avionstuka : MonoBehaviour {
 		okr = Random.Range(-40.0f, 40.0f);
 	}
 	public  void OnCollisionEnter (){
-		bool g = true;
-		if (colider==g && pao==0){
+		if (colider==true && pao==0){
 			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);

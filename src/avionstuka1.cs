@@ -25,29 +25,20 @@ public class avionstuka1 : MonoBehaviour {
 		spawn = GameObject.Find("spawn");
 		// Height offset is -50 to 49 since the integer Random.Range excludes its upper bound.
 		int ho = Random.Range(-50, 50);
-		float g;
-		float b = g = vis + ho;
-		Vector3 k;
-		Vector3 c = k = transform.position;
-		float n;
-		c.y = n = b;
-		transform.position = c;
+		Vector3 position = transform.position;
+		position.y = vis + ho;
+		transform.position = position;
 		int srk = Random.Range(-15, 15);
 		targ = GameObject.Find(cilj).transform;
 		player = GameObject.FindGameObjectWithTag("Player").transform;
-		float t;
-		float d = t = transform.localEulerAngles.y+srk;
-		Vector3 x;
-		Vector3 e = x = transform.localEulerAngles;
-		float y;
-		e.y = y = d;
-		transform.localEulerAngles = e;
+		Vector3 eulerAngles = transform.localEulerAngles;
+		eulerAngles.y = transform.localEulerAngles.y+srk;
+		transform.localEulerAngles = eulerAngles;
 		// dd becomes 1 only after 20 seconds, which is when Update may switch back to diving.
 		yield return new WaitForSeconds(20);
 		dd = 1;
 	}
 	public  void Update (){
-		bool @do = true;
 		var gameObjekt = GameObject.FindGameObjectsWithTag("Enemy");
 		var i = 0;
 		var count = gameObjekt.Length;
@@ -58,7 +49,7 @@ public class avionstuka1 : MonoBehaviour {
 			}
 			i++;
 		}
-		if (samolet==@do){
+		if (samolet==true){
 			brz = Mathf.Lerp(brz, 50, Time.deltaTime*2);
 			transform.Translate(0, 0, brz*Time.deltaTime);
 			Quaternion c = Quaternion.LookRotation(targ.position-transform.position);
@@ -79,8 +70,7 @@ public class avionstuka1 : MonoBehaviour {
 			transform.Translate(0, 0, brz*Time.deltaTime);
 			float o = Mathf.Lerp(this.avion.localEulerAngles.z, -okr, Time.deltaTime);
 			Vector3 r = this.avion.localEulerAngles;
-			float z;
-			r.z = z = o;
+			r.z = o;
 			this.avion.localEulerAngles = r;
 			transform.Rotate(0, okr*Time.deltaTime, 0);
 			targ = GameObject.FindGameObjectWithTag("zero").transform;
@@ -138,8 +128,7 @@ public class avionstuka1 : MonoBehaviour {
 	/// Collisions here only destroy and explode; no kill is reported to the spawner or the player.
 	/// </summary>
 	public  void OnCollisionEnter (){
-		bool b = true;
-		if (colider==b && pao==0){
+		if (colider==true && pao==0){
 			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);

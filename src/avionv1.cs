@@ -26,29 +26,20 @@ public class avionv1 : MonoBehaviour {
 		spawn = GameObject.Find("spawn");
 		// Gives a spawn height of vis plus -50 to 49.
 		int ho = Random.Range(-50, 50);
-		float g;
-		float b = g = vis + ho;
-		Vector3 k;
-		Vector3 c = k = transform.position;
-		float n;
-		c.y = n = b;
-		transform.position = c;
+		Vector3 position = transform.position;
+		position.y = vis + ho;
+		transform.position = position;
 		int srk = Random.Range(-15, 15);
 		targ = GameObject.Find(cilj).transform;
 		player = GameObject.FindGameObjectWithTag("Player").transform;
-		float t;
-		float d = t = transform.localEulerAngles.y+srk;
-		Vector3 x;
-		Vector3 e = x = transform.localEulerAngles;
-		float y;
-		e.y = y = d;
-		transform.localEulerAngles = e;
+		Vector3 eulerAngles = transform.localEulerAngles;
+		eulerAngles.y = transform.localEulerAngles.y+srk;
+		transform.localEulerAngles = eulerAngles;
 		// Until dd is set after 20 seconds, leaving the dive is not undone by distance.
 		yield return new WaitForSeconds(20);
 		dd = 1;
 	}
 	public  void Update (){
-		bool ek = true;
 		var gameObjekt = GameObject.FindGameObjectsWithTag("Enemy");
 		var i = 0;
 		var count = gameObjekt.Length;
@@ -60,7 +51,7 @@ public class avionv1 : MonoBehaviour {
 			}
 			i++;
 		}
-		if (samolet==ek){
+		if (samolet==true){
 			// Speed stays at brz here; this variant does not ease it toward 50.
 			transform.Translate(0, 0, brz*Time.deltaTime);
 			Quaternion c = Quaternion.LookRotation(targ.position-transform.position);
@@ -83,8 +74,7 @@ public class avionv1 : MonoBehaviour {
 			transform.Translate(0, 0, brz*Time.deltaTime);
 			float o = Mathf.Lerp(this.avion.localEulerAngles.z, -okr, Time.deltaTime);
 			Vector3 r = this.avion.localEulerAngles;
-			float z;
-			r.z = z = o;
+			r.z = o;
 			this.avion.localEulerAngles = r;
 			transform.Rotate(0, okr*Time.deltaTime, 0);
 			targ = GameObject.FindGameObjectWithTag("zero").transform;
@@ -143,8 +133,7 @@ public class avionv1 : MonoBehaviour {
 		okr = Random.Range(-40.0f, 40.0f);
 	}
 	public  void OnCollisionEnter (){
-		bool b = true;
-		if (colider==b && pao==0){
+		if (colider==true && pao==0){
 			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);

@@ -34,28 +34,19 @@ public class avionwulf : MonoBehaviour {
 			brz = 230;
 		spawn = GameObject.Find("spawn");
 		int ho = Random.Range(-50, 50);
-		float g;
-		float b = g = vis + ho;
-		Vector3 k;
-		Vector3 c = k = transform.position;
-		float n;
-		c.y = n = b;
-		transform.position = c;
+		Vector3 position = transform.position;
+		position.y = vis + ho;
+		transform.position = position;
 		int srk = Random.Range(-15, 15);
 		targ = GameObject.Find(cilj).transform;
 		player = GameObject.FindGameObjectWithTag("Player").transform;
-		float t;
-		float d = t = transform.localEulerAngles.y+srk;
-		Vector3 x;
-		Vector3 e = x = transform.localEulerAngles;
-		float y;
-		e.y = y = d;
-		transform.localEulerAngles = e;
+		Vector3 eulerAngles = transform.localEulerAngles;
+		eulerAngles.y = transform.localEulerAngles.y+srk;
+		transform.localEulerAngles = eulerAngles;
 		yield return new WaitForSeconds(20);
 		dd = 1;
 	}
 	public  void Update (){
-		bool z = true;
 		var gameObjekt = GameObject.FindGameObjectsWithTag("Enemy");
 		var i = 0;
 		var count = gameObjekt.Length;
@@ -65,7 +56,7 @@ public class avionwulf : MonoBehaviour {
 			}
 			i++;
 		}
-		if (samolet==z){
+		if (samolet==true){
 			brz = Mathf.Lerp(brz, 50, Time.deltaTime*2);
 			transform.Translate(0, 0, brz*Time.deltaTime);
 			Quaternion c = Quaternion.LookRotation(targ.position-transform.position);
@@ -140,8 +131,7 @@ public class avionwulf : MonoBehaviour {
 		okr = Random.Range(-15.0f, 15.0f);
 	}
 	public  void OnCollisionEnter (){
-		bool b = true;
-		if (colider==b && pao==0){
+		if (colider==true && pao==0){
 			pao = 1;
 			Destroy(this.gameObject);
 			Instantiate(raspad1, transform.position, transform.rotation);
