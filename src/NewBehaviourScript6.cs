@@ -36,10 +36,9 @@ public GameObject spawn;
 	public IEnumerator Start () {
 	
 		spawn=GameObject.Find("spawn");
-		float b=vis;
 		Vector3 c=transform.position;
 		// Every plane starts at height vis, whatever its spawn height.
-		c.y=b;
+		c.y=vis;
 		transform.position=c;
 		
 		// Random heading offset of -15 to 14 degrees so planes from one spawn spread out.
@@ -65,12 +64,11 @@ public GameObject spawn;
 	
 	public void Update () {
 		
-	bool g=true;	
 		transform.Translate(0,0,brz*Time.deltaTime);
 		
 		
 		
-		if(samolet==g)
+		if(samolet==true)
 		{
 		
 	

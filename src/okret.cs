@@ -58,7 +58,6 @@ public class okret : MonoBehaviour
 
 	public void Update()
 	{
-		bool inputOn = true;
 		if (dor == 1)
 		{
 			if ((auto == 0) && (closest))
@@ -89,7 +88,7 @@ public class okret : MonoBehaviour
 			}
 
 			currentHealth = transform.rotation;
-			if ((getUserInput == inputOn) && (Application.platform == RuntimePlatform.IPhonePlayer))
+			if ((getUserInput == true) && (Application.platform == RuntimePlatform.IPhonePlayer))
 			{
 				float yaw = Input.acceleration.x;
 				// The 0.7 offset makes a device held tilted toward the player read as level.

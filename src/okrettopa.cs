@@ -32,7 +32,6 @@ public class okrettopa : MonoBehaviour
 
 	public void Update()
 	{
-		bool isOn = true;
 		Vector2 move = rotateJoystick.position;
 		move.x *= rotationSpeed.x;
 		move.y *= rotationSpeed.y;
@@ -45,7 +44,7 @@ public class okrettopa : MonoBehaviour
 		}
 
 		transform.Rotate(0, move.x, 0, Space.World);
-		if (avion == isOn)
+		if (avion == true)
 		{
 			float tilt = -rotateJoystick.position.x * 70;
 			float bank = Mathf.Lerp(avio.localEulerAngles.z, tilt + 90, 2 * Time.deltaTime);
