@@ -17,21 +17,15 @@ public class NewBehaviourScript16 : MonoBehaviour {
     public virtual void Update() {
         if (GameObject.FindGameObjectWithTag("top")) {
             top = GameObject.FindGameObjectWithTag("top").transform;
-            var qq = top.transform.eulerAngles.y;
-            var ppp = transform.eulerAngles;
-            var pppp = qq;
-            ppp.y = pppp;
-            transform.eulerAngles = ppp;
-            var j = top.position.x;
-            var u = transform.position;
-            var op = j;
-            u.x = op;
-            transform.position = u;
-            var i = top.position.z;
-            var de = transform.position;
-            var pra = i;
-            de.z = pra;
-            transform.position = de;
+            var angles = transform.eulerAngles;
+            angles.y = top.transform.eulerAngles.y;
+            transform.eulerAngles = angles;
+            var pos = transform.position;
+            pos.x = top.position.x;
+            transform.position = pos;
+            pos = transform.position;
+            pos.z = top.position.z;
+            transform.position = pos;
         }
     }
 }

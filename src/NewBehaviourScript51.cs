@@ -37,17 +37,14 @@ public class NewBehaviourScript51 : MonoBehaviour {
 		if(bb==0){
 			bb=1;
 			
-			int b=0;
 			Vector3 e=transform.localEulerAngles;
-			e.x=b;
+			e.x=0;
 			transform.localEulerAngles=e;
-			int bo=0;
 			e=transform.localEulerAngles;
-			e.y=bo;
+			e.y=0;
 			transform.localEulerAngles=e;
-			int bov=0;
 			e=transform.localEulerAngles;
-			e.z=bov;
+			e.z=0;
 			transform.localEulerAngles=e;
 			
 			StartCoroutine (gg());
@@ -84,17 +81,14 @@ public class NewBehaviourScript51 : MonoBehaviour {
 		{
 		// A target that misses resets the rotation, which is then kept if no later target matches.
 		a=0;
-		int b=0;
 		Vector3 e=transform.localEulerAngles;
-		e.x=b;
+		e.x=0;
 		transform.localEulerAngles=e;
-		int bo=0;
 		e=transform.localEulerAngles;
-		e.y=bo;
+		e.y=0;
 		transform.localEulerAngles=e;
-		int bov=0;
 		e=transform.localEulerAngles;
-		e.z=bov;
+		e.z=0;
 		transform.localEulerAngles=e;
 		}
 		
@@ -103,17 +97,14 @@ public class NewBehaviourScript51 : MonoBehaviour {
 		// With no "meta" objects at all, the loop never runs, so the reset is done here.
 		if(br==0){
 		
-		int b=0;
 		Vector3 e=transform.localEulerAngles;
-		e.x=b;
+		e.x=0;
 		transform.localEulerAngles=e;
-		int bo=0;
 		e=transform.localEulerAngles;
-		e.y=bo;
+		e.y=0;
 		transform.localEulerAngles=e;
-		int bov=0;
 		e=transform.localEulerAngles;
-		e.z=bov;
+		e.z=0;
 		transform.localEulerAngles=e;
 		
 		}

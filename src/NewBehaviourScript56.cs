@@ -21,19 +21,16 @@ public class NewBehaviourScript56 : MonoBehaviour {
 		// Only x is tested, so a shrink on y or z alone is kept.
 		if(transform.localScale.x<xx){
 		
-		float xx2=xx;
 		Vector3 s=transform.localScale;
-		s.x=xx2;
+		s.x=xx;
 		transform.localScale=s;
 		
-		float xx1=yy;
 		s=transform.localScale;
-		s.y=xx1;
+		s.y=yy;
 		transform.localScale=s;
 		
-		float xx3=zz;
 		s=transform.localScale;
-		s.z=xx3;
+		s.z=zz;
 		transform.localScale=s;
 		
 		}
