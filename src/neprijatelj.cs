@@ -32,19 +32,15 @@ if (!((this.transform.position-plejer.position).magnitude>=udalj)){
 	float rand=Random.Range(-preciz-(ud/8),preciz+(ud/8));
 	Instantiate(pucanj,this.transform.position,this.transform.rotation);
 	Transform gra=(Transform)Instantiate(gran,plejer.position,gran.rotation);
-	var cuv=300;
-	Vector3 pos;
-	pos=gra.position;
+	Vector3 pos=gra.position;
 	// The shell starts 300 units up, directly above the player, and falls from there.
-	pos.y=cuv;
+	pos.y=300;
 	gra.position=pos;
 	if (ud>udaljkraj){
-	Vector3 pos1;
-	pos1=gra.position;
+	Vector3 pos1=gra.position;
 	pos1.z=gra.position.z+rand;
 	gra.position=pos1;
-	Vector3 pos2;
-	pos2=gra.position;
+	Vector3 pos2=gra.position;
 	pos2.x=gra.position.x+rand;
 	gra.position=pos2;
 	}

@@ -28,20 +28,16 @@ if (!((this.transform.position-plejer.position).magnitude>=udalj)){
 	float rand=Random.Range(-preciz-(ud/8),preciz+(ud/8));
 	Instantiate(pucanj,this.transform.position,this.transform.rotation);
 	Transform gra=(Transform)Instantiate(gran,plejer.position,gran.rotation);
+	Vector3 pos=gra.position;
 	// Drop height reuses udaljkraj, tying it to the no-scatter range.
-	var cuv=udaljkraj;
-	Vector3 pos;
-	pos=gra.position;
-	pos.y=cuv;
+	pos.y=udaljkraj;
 	gra.position=pos;
 	// Within udaljkraj the shell lands exactly over the player.
 	if (ud>udaljkraj){
-	Vector3 pos1;
-	pos1=gra.position;
+	Vector3 pos1=gra.position;
 	pos1.z=gra.position.z+rand;
 	gra.position=pos1;
-	Vector3 pos2;
-	pos2=gra.position;
+	Vector3 pos2=gra.position;
 	pos2.x=gra.position.x+rand;
 	gra.position=pos2;
 	}
