@@ -23,7 +23,7 @@ public class NewBehaviourScript23 : MonoBehaviour {
 	Ray downRay=new Ray(transform.position,transform.forward);
 	// Probes 20 units ahead on the masked layers each frame; any hit consumes this object and
 	// sends brod 20 damage.
-	if(Physics.Raycast(downRay,out hitInfo,(float)20,mask.value)){
+	if(Physics.Raycast(downRay,out hitInfo,20,mask.value)){
 		Destroy(gameObject);
 		brod.SendMessage("udar",20);
 if(hitInfo.transform.tag=="voda")Instantiate(voda, hitInfo.point, voda.rotation);

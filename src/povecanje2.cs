@@ -33,8 +33,7 @@ b=Mathf.Pow(distance1,0.36f);
 GameObject[] gos1 = GameObject.FindGameObjectsWithTag(raspad);
 for (int p1 = 0; p1 < gos1.Length; p1++) {
     float distance1m = (transform.position - gos1[p1].transform.position).magnitude; 
-	float nm=Mathf.Pow(distance1m,0.36f);
-	float scalem=nm;
+	float scalem=Mathf.Pow(distance1m,0.36f);
 	if(scalem<1)scalem=1;
 	gos1[p1].transform.localScale=new Vector3(scalem, scalem, scalem);
 }
