@@ -60,19 +60,17 @@ public class okrettopa1 : MonoBehaviour {
 		transform.Rotate(-direction.y,0,0);
 		RaycastHit hit = new RaycastHit ();
 		Ray ray = new Ray (transform.position, transform.forward);
-		GameObject [] ggg;
-		ggg = GameObject.FindGameObjectsWithTag("meta");
+		GameObject [] metas;
+		metas = GameObject.FindGameObjectsWithTag("meta");
 		if (Physics.Raycast (ray, out hit,2000,mask.value)) {
 			if (hit.transform.tag == "meta") {
 				if (direction.x!=0||direction.y!=0)
 				{
 					int k=0;
-					GameObject [] gggg;
-					gggg=ggg;
-					for (k=0;k<gggg.Length;k++)
+					for (k=0;k<metas.Length;k++)
 					{
-						if (gggg[k].transform != hit.transform)
-							gggg[k].SendMessage("promena");
+						if (metas[k].transform != hit.transform)
+							metas[k].SendMessage("promena");
 					}
 					// With zero speed, next frame's direction is zero, so on a target this branch
 					// alternates with the else below.
@@ -100,11 +98,9 @@ public class okrettopa1 : MonoBehaviour {
 					ea.z=Mathf.Lerp(ea.z,0,3*Time.deltaTime);
 					transform.localEulerAngles = ea;
 					int k =0;
-					GameObject [] gggg;
-					gggg=ggg;
-					for (k=0;k<gggg.Length;k++)
+					for (k=0;k<metas.Length;k++)
 					{
-						gggg[k].SendMessage("promena1");
+						metas[k].SendMessage("promena1");
 					}
 					rotationSpeed.x=rsx;
 					rotationSpeed.y=rsy;

@@ -59,19 +59,17 @@ public class okrettopa2 : MonoBehaviour {
 		cev.Rotate(-direction.y,0,0);
 		RaycastHit hit = new RaycastHit ();
 		Ray ray = new Ray (transform.position, transform.forward);
-		GameObject [] ggg;
-		ggg = GameObject.FindGameObjectsWithTag("meta");
+		GameObject [] metas;
+		metas = GameObject.FindGameObjectsWithTag("meta");
 		if (Physics.Raycast (ray, out hit,2000,mask.value)) {
 			if (hit.transform.tag == "meta") {
 				if (direction.x!=0||direction.y!=0)
 				{
 					int k=0;
-					GameObject [] gggg;
-					gggg=ggg;
-					for (k=0;k<gggg.Length;k++)
+					for (k=0;k<metas.Length;k++)
 					{
-						if (gggg[k].transform != hit.transform)
-							gggg[k].SendMessage("promena");
+						if (metas[k].transform != hit.transform)
+							metas[k].SendMessage("promena");
 					}
 					// Two thirds of base speed while steering over a target.
 					rotationSpeed.x=2*rsx/3;
@@ -95,11 +93,9 @@ public class okrettopa2 : MonoBehaviour {
 				else
 				{
 					int k =0;
-					GameObject [] gggg;
-					gggg=ggg;
-					for (k=0;k<gggg.Length;k++)
+					for (k=0;k<metas.Length;k++)
 					{
-						gggg[k].SendMessage("promena1");
+						metas[k].SendMessage("promena1");
 					}
 					rotationSpeed.x=rsx;
 					rotationSpeed.y=rsy;
