@@ -25,10 +25,6 @@ public class NewBehaviourScript18 : MonoBehaviour {
 	
 	public int rigi;
 	// Use this for initialization
-	public NewBehaviourScript18 () {
-		
-		
-	}
 	public void Awake () {
 		xx= transform.localScale.x;
 		yy= transform.localScale.y;
@@ -64,7 +60,7 @@ public class NewBehaviourScript18 : MonoBehaviour {
 	 // When not destructible, the first hit stops movement and disables cev's neprijatelj.
 	 if(destr==false){
 		 aa=1;
-		 if(cev)((neprijatelj)cev.GetComponent(typeof(neprijatelj))).enabled=false;
+		 if(cev)cev.GetComponent<neprijatelj>().enabled=false;
 	 }
 	 zivot=zivot-riba;
 	 if(brod)brod.SendMessage("zivo",zivot);
