@@ -22,8 +22,6 @@ public class NewBehaviourScript16 : MonoBehaviour {
             transform.eulerAngles = angles;
             var pos = transform.position;
             pos.x = top.position.x;
-            transform.position = pos;
-            pos = transform.position;
             pos.z = top.position.z;
             transform.position = pos;
         }

@@ -13,9 +13,8 @@ public class NewBehaviourScript4 : UnityEngine.MonoBehaviour {	public int a;
 		a = 1;
 		// One lerp step by deltaTime; at 60 fps alpha 1.0 becomes about 0.983, so the fade slows
 		// as it nears zero.
-		var k = Mathf.Lerp(transform.renderer.material.color.a, 0.0f, Time.deltaTime);
 		Color color = transform.renderer.material.color;
-		color.a = k;
+		color.a = Mathf.Lerp(color.a, 0.0f, Time.deltaTime);
 		transform.renderer.material.color = color;
 		// Particle energy is eased only once here, never again in Update.
 		particleEmitter.minEnergy = Mathf.Lerp(particleEmitter.minEnergy, 0.0f, Time.deltaTime);
@@ -24,9 +23,8 @@ public class NewBehaviourScript4 : UnityEngine.MonoBehaviour {	public int a;
 	
 	public virtual void Update () {
 		if (a == 1) {
-			var k = Mathf.Lerp(transform.renderer.material.color.a, 0.0f, Time.deltaTime);
 			Color color = transform.renderer.material.color;
-			color.a = k;
+			color.a = Mathf.Lerp(color.a, 0.0f, Time.deltaTime);
 			transform.renderer.material.color = color;
 		}
 	}
