@@ -44,7 +44,7 @@ public class avionstuka : MonoBehaviour {
 		targ = GameObject.Find(cilj).transform;
 		player = GameObject.FindGameObjectWithTag("Player").transform;
 		Vector3 eulerAngles = transform.localEulerAngles;
-		eulerAngles.y = transform.localEulerAngles.y+srk;
+		eulerAngles.y += srk;
 		transform.localEulerAngles = eulerAngles;
 		// The dd flag is set only after 20 seconds, so Update cannot force samolet back on before
 		// then.

@@ -32,7 +32,7 @@ public class avionstuka1 : MonoBehaviour {
 		targ = GameObject.Find(cilj).transform;
 		player = GameObject.FindGameObjectWithTag("Player").transform;
 		Vector3 eulerAngles = transform.localEulerAngles;
-		eulerAngles.y = transform.localEulerAngles.y+srk;
+		eulerAngles.y += srk;
 		transform.localEulerAngles = eulerAngles;
 		// dd becomes 1 only after 20 seconds, which is when Update may switch back to diving.
 		yield return new WaitForSeconds(20);

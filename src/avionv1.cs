@@ -33,7 +33,7 @@ public class avionv1 : MonoBehaviour {
 		targ = GameObject.Find(cilj).transform;
 		player = GameObject.FindGameObjectWithTag("Player").transform;
 		Vector3 eulerAngles = transform.localEulerAngles;
-		eulerAngles.y = transform.localEulerAngles.y+srk;
+		eulerAngles.y += srk;
 		transform.localEulerAngles = eulerAngles;
 		// Until dd is set after 20 seconds, leaving the dive is not undone by distance.
 		yield return new WaitForSeconds(20);

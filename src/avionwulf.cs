@@ -41,7 +41,7 @@ public class avionwulf : MonoBehaviour {
 		targ = GameObject.Find(cilj).transform;
 		player = GameObject.FindGameObjectWithTag("Player").transform;
 		Vector3 eulerAngles = transform.localEulerAngles;
-		eulerAngles.y = transform.localEulerAngles.y+srk;
+		eulerAngles.y += srk;
 		transform.localEulerAngles = eulerAngles;
 		yield return new WaitForSeconds(20);
 		dd = 1;
